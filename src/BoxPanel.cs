@@ -36,7 +36,7 @@ public class BoxPanel : BasePanelManager
     /// <summary>
     /// One slot-display setter per mission chest slot, indexed 0 to 3 by SetBoxNum.
     /// </summary>
-    protected VoidCallBack[] m_allCallBack = new VoidCallBack[4];
+    protected BoolCallBack[] m_allCallBack = new BoolCallBack[4];
 
 
 	protected override void  ViewInit()

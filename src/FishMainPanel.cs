@@ -312,7 +312,7 @@ public class FishMainPanel : BasePanelManager
     public void TimeAni()
     {
 
-        m_main.m_Main_Title_05.text = SystemTools.GetScore().ToString();
+        m_main.m_Main_Title_05.text = SystemTools.SystemTools.GetScore().ToString();
         m_main.m_shuzi.Play();
         AddEff();
     }
@@ -320,7 +320,7 @@ public class FishMainPanel : BasePanelManager
     private void AddEff()
     {
         AudioManager.Instance.Play(116);
-        GameObject go = SystemTools.GetEffectObject("effect_zha");
+        GameObject go = SystemTools.SystemTools.GetEffectObject("effect_zha");
         // Each call wraps a new effect object and sets it on m_eff.
         GoWrapper goWrapper = new GoWrapper(go);
         m_main.m_eff.SetNativeObject(goWrapper);
@@ -333,7 +333,7 @@ public class FishMainPanel : BasePanelManager
         m_main.m_font_01.text = Singleton<PlayerInfoSystem>.GetInstance().PlayerName;
         // The score shown at first is the full score minus PoolSceneManager.m_plusTime. TimeAni
         // later sets the full value with the animation.
-        m_main.m_Main_Title_05.text = ((SystemTools.GetScore()- GameObject.Find("GameCamera").GetComponent<PoolSceneManager>().m_plusTime)).ToString();
+        m_main.m_Main_Title_05.text = ((SystemTools.SystemTools.GetScore()- GameObject.Find("GameCamera").GetComponent<PoolSceneManager>().m_plusTime)).ToString();
         m_main.m_zzq_01.url = UIPackage.GetItemURL("Z_phb", Singleton<DanSystem>.GetInstance().GetNowDan().icon_name);
         m_main.m_yc_button_00.m_Title_01.text = Singleton<PlayerInfoSystem>.GetInstance().LevelNum.ToString();
         ShowHouseOnePrompt();
@@ -490,7 +490,7 @@ public class FishMainPanel : BasePanelManager
         int num = (int)(visitTime - (time - hour * 3600));
         if (num > 0)
         {
-            m_main.m_yc_canguan.m_Chest_icon_04.text = SystemTools.GetTimeString(num, ":");
+            m_main.m_yc_canguan.m_Chest_icon_04.text = SystemTools.SystemTools.GetTimeString(num, ":");
         }
         else
         {
@@ -553,7 +553,7 @@ public class FishMainPanel : BasePanelManager
     /// </summary>
     private void UpdataTime()
     {
-        m_main.m_yc_heart.m_font_01.text = SystemTools.GetTimeTwoString(m_time, ":");
+        m_main.m_yc_heart.m_font_01.text = SystemTools.SystemTools.GetTimeTwoString(m_time, ":");
         if (m_time<=0|| Singleton<PlayerInfoSystem>.GetInstance().HeartIsMax())
         {
             Singleton<PlayerInfoSystem>.GetInstance().PlusHeart();

@@ -44,7 +44,7 @@ public class GetPropPanel:BasePanelManager
         {
             // Ids classed as NOTHING are logged and dropped; every type other than ITEM and
             // NOTHING is treated as a model.
-            switch (SystemTools.WhatId(prop[i].itemid))
+            switch (SystemTools.SystemTools.WhatId(prop[i].itemid))
             {
                 case IdType.ITEM:
                     item.Add(prop[i]);
@@ -80,7 +80,7 @@ public class GetPropPanel:BasePanelManager
         // Same sorting as SetId, for a reward list the caller has already bought.
         for (int i=0;i<prop.Count;i++)
         {
-            switch (SystemTools.WhatId(prop[i].itemid))
+            switch (SystemTools.SystemTools.WhatId(prop[i].itemid))
             {
                 case IdType.ITEM:
                     item.Add(prop[i]);

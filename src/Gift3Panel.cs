@@ -109,7 +109,7 @@ public class Gift3Panel:BasePanelManager
         List<itemInfo> prop=Singleton<ShopSystem>.GetInstance().BuyPropBox(m_giftId);
         for (int i = 0; i < prop.Count; i++)
         {
-            switch (SystemTools.WhatId(prop[i].itemid))
+            switch (SystemTools.SystemTools.WhatId(prop[i].itemid))
             {
                 case IdType.ITEM:
                     item.Add(prop[i]);

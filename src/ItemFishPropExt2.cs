@@ -93,7 +93,7 @@ public class ItemFishPropExt2 : UI_yc_tb
 		// disposes the widget.
 		this.m_refPos = false;
 		this.m_t1.Play(new PlayCompleteCallback(this.DestroyObj));
-		GameObject effectObject = SystemTools.GetEffectObject("effect_zha");
+		GameObject effectObject = SystemTools.SystemTools.GetEffectObject("effect_zha");
 		GoWrapper displayObject = new GoWrapper(effectObject);
 		this.m_eff.SetNativeObject(displayObject);
 	}

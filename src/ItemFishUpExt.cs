@@ -146,7 +146,7 @@ public class ItemFishUpExt : UI_yc_siyang
 				uI_Level_maxItem.m_c1.selectedIndex = 1;
 				if (j == lv - 1 && eff)
 				{
-					GameObject effectObject = SystemTools.GetEffectObject("effect_lvup01");
+					GameObject effectObject = SystemTools.SystemTools.GetEffectObject("effect_lvup01");
 					GoWrapper displayObject = new GoWrapper(effectObject);
 					uI_Level_maxItem.m_graph_eff.SetNativeObject(displayObject);
 				}
@@ -222,7 +222,7 @@ public class ItemFishUpExt : UI_yc_siyang
 
 	private void AddEffect()
 	{
-		GameObject effectObject = SystemTools.GetEffectObject("effect_shengji");
+		GameObject effectObject = SystemTools.SystemTools.GetEffectObject("effect_shengji");
 		GoWrapper displayObject = new GoWrapper(effectObject);
 		this.m_eff.SetNativeObject(displayObject);
 	}

@@ -98,7 +98,7 @@ public class ItemMapExt : UI_Map
 
 	private void ShowWaterEffect()
 	{
-		GameObject effectObject = SystemTools.GetEffectObject("effect_lang");
+		GameObject effectObject = SystemTools.SystemTools.GetEffectObject("effect_lang");
 		GoWrapper displayObject = new GoWrapper(effectObject);
 		this.m_effect.SetNativeObject(displayObject);
 	}

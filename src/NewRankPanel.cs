@@ -336,7 +336,7 @@ public class NewRankPanel : BasePanelManager
 
     void CutStarAniFinish()
     {
-        GameObject ob = SystemTools.GetEffectObject("shengji3");
+        GameObject ob = SystemTools.SystemTools.GetEffectObject("shengji3");
         GoWrapper wrapper = new GoWrapper(ob);
         switch (Singleton<DanSystem>.GetInstance().GetNowDan().need_Stars)
         {
@@ -355,7 +355,7 @@ public class NewRankPanel : BasePanelManager
 
     void IconEff()
     {
-        GameObject ob = SystemTools.GetEffectObject("shengji4");
+        GameObject ob = SystemTools.SystemTools.GetEffectObject("shengji4");
         GoWrapper wrapper = new GoWrapper(ob);
         m_rank.m_phb_main_1.m_graph_eff.SetNativeObject(wrapper);
     }
@@ -405,7 +405,7 @@ public class NewRankPanel : BasePanelManager
 
     void DanIconStar()
     {
-        GameObject ob = SystemTools.GetEffectObject("shengji1");
+        GameObject ob = SystemTools.SystemTools.GetEffectObject("shengji1");
         GoWrapper wrapper = new GoWrapper(ob);
         m_rank.m_phb_main_1.m_graph_eff.SetNativeObject(wrapper);
         int starNum = Singleton<DanSystem>.GetInstance().LightStar();
@@ -462,7 +462,7 @@ public class NewRankPanel : BasePanelManager
         if (star != null)
         {
             AudioManager.Instance.Play((int)EffectListType.DuanWeiSJStar);
-            GameObject ob = SystemTools.GetEffectObject("shengji2");
+            GameObject ob = SystemTools.SystemTools.GetEffectObject("shengji2");
             GoWrapper wrapper = new GoWrapper(ob);
             star.m_eff.SetNativeObject(wrapper);
         }
@@ -495,7 +495,7 @@ public class NewRankPanel : BasePanelManager
         if (star != null)
         {
             AudioManager.Instance.Play((int)EffectListType.DuanWeiShengJi);
-            GameObject ob = SystemTools.GetEffectObject("shengji3");
+            GameObject ob = SystemTools.SystemTools.GetEffectObject("shengji3");
             GoWrapper wrapper = new GoWrapper(ob);
             star.m_eff.SetNativeObject(wrapper);
         }
@@ -586,7 +586,7 @@ public class NewRankPanel : BasePanelManager
             Singleton<PlayerInfoSystem>.GetInstance().GetUsingRole().ToString());
         m_rank.m_phb_main_1.m_phb_ban_01.m_zzq_02.url = FairyGUI.UIPackage.GetItemURL("Z_phb",
             Singleton<PlayerInfoSystem>.GetInstance().GetUsingMotor().ToString());
-        m_rank.m_phb_main_1.m_phb_ban_01.m_phb_ban_00.m_Main_Title_05.text = SystemTools.GetScore().ToString();
+        m_rank.m_phb_main_1.m_phb_ban_01.m_phb_ban_00.m_Main_Title_05.text = SystemTools.SystemTools.GetScore().ToString();
     }
 
     void NetFaceInfo()

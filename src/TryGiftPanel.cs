@@ -119,7 +119,7 @@ public class TryGiftPanel : BasePanelManager {
         List<itemInfo> _itemInfo = Singleton<ShopSystem>.GetInstance().BuyPropBox(m_giftId);
         for (int i = 0; i < _itemInfo.Count; i++)
         {
-            switch (SystemTools.WhatId(_itemInfo[i].itemid))
+            switch (SystemTools.SystemTools.WhatId(_itemInfo[i].itemid))
             {
                 case IdType.ITEM:
                     item.Add(_itemInfo[i]);

@@ -1,0 +1,175 @@
+// Stand-in for the Unity engine: Resources.Load over the Resources/ folder beside the program.
+// A path names a file without its extension. A ".prefab" file is a prefab placeholder and loads as
+// a GameObject asset; any other file loads as a TextAsset (or as an AudioClip when one is asked for).
+//
+// Prefab placeholder format: a small text file, one GameObject a line, the first line the root.
+// Two more spaces of indent than the line above make an object its child.
+//   <name> [inactive] [tag=T] [pos=x,y,z] [rot=x,y,z] [scale=x,y,z] [: Component Component(args) ...]
+// Components are named by class: the engine's own (Animation, Camera, BoxCollider2D,
+// SkinnedMeshRenderer, Renderer, AudioSource, ...) or the game's scripts.
+//   Animation(Idle=2, Walk=1.5 loop)   named clips with their lengths in seconds; "loop" wraps
+//   BoxCollider2D(size=2,1)            other components: public fields or properties set by name
+//                                      (numbers, true/false, text, or x,y[,z] for vectors)
+// Lines starting with # are comments. Missing art stays blank: only what the scripts look up is here.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public class TextAsset : Object
+    {
+        public string text { get; private set; }
+
+        public TextAsset(string text) { this.text = text; }
+    }
+
+    public sealed class Resources
+    {
+        /// <summary>The Resources folder; beside the program unless a driver sets it.</summary>
+        public static string root = Path.Combine(AppContext.BaseDirectory, "Resources");
+
+        private static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
+
+        public static Object Load(string path) { return Load(path, typeof(Object)); }
+
+        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+
+        private static Object Load(string path, Type type)
+        {
+            string file = FindFile(path);
+            if (file == null) return null;
+            bool prefab = file.EndsWith(".prefab", StringComparison.Ordinal);
+            if (type == typeof(GameObject) || (type == typeof(Object) && prefab))
+                return prefab ? LoadPrefab(file) : null;
+            if (type == typeof(AudioClip)) return new AudioClip { name = Path.GetFileNameWithoutExtension(file) };
+            return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileNameWithoutExtension(file) };
+        }
+
+        private static string FindFile(string path)
+        {
+            string full = Path.Combine(root, path.Replace('\\', '/'));
+            string dir = Path.GetDirectoryName(full);
+            if (!Directory.Exists(dir)) return null;
+            string name = Path.GetFileName(full);
+            return Directory.GetFiles(dir).Where(f => Path.GetFileNameWithoutExtension(f) == name).OrderBy(f => f, StringComparer.Ordinal).FirstOrDefault();
+        }
+
+        private static GameObject LoadPrefab(string file)
+        {
+            if (s_prefabs.TryGetValue(file, out GameObject cached)) return cached;
+            var stack = new List<GameObject>();
+            GameObject root = null;
+            foreach (string raw in File.ReadAllLines(file))
+            {
+                if (raw.Trim().Length == 0 || raw.TrimStart().StartsWith("#")) continue;
+                int depth = (raw.Length - raw.TrimStart().Length) / 2;
+                GameObject go = ParseLine(raw.Trim(), file);
+                if (root == null) root = go;
+                else go.transform.SetParent(stack[depth - 1].transform, false);
+                stack.RemoveRange(depth, stack.Count - depth);
+                stack.Add(go);
+            }
+            s_prefabs[file] = root;
+            return root;
+        }
+
+        private static GameObject ParseLine(string line, string file)
+        {
+            int colon = line.IndexOf(':');
+            string head = colon < 0 ? line : line.Substring(0, colon);
+            string[] words = head.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var go = new GameObject(words[0], true);
+            foreach (string w in words.Skip(1))
+            {
+                if (w == "inactive") go.SetActive(false);
+                else if (w.StartsWith("tag=")) go.tag = w.Substring(4);
+                else if (w.StartsWith("pos=")) go.transform.localPosition = ParseVector(w.Substring(4));
+                else if (w.StartsWith("rot=")) go.transform.localRotation = Quaternion.Euler(ParseVector(w.Substring(4)));
+                else if (w.StartsWith("scale=")) go.transform.localScale = ParseVector(w.Substring(6));
+                else throw new FormatException(file + ": unknown word '" + w + "' in '" + line + "'");
+            }
+            if (colon >= 0) AddComponents(go, line.Substring(colon + 1), file);
+            return go;
+        }
+
+        private static void AddComponents(GameObject go, string text, string file)
+        {
+            int i = 0;
+            while (i < text.Length)
+            {
+                if (char.IsWhiteSpace(text[i])) { i++; continue; }
+                int start = i;
+                while (i < text.Length && !char.IsWhiteSpace(text[i]) && text[i] != '(') i++;
+                string typeName = text.Substring(start, i - start);
+                string args = null;
+                if (i < text.Length && text[i] == '(')
+                {
+                    int close = text.IndexOf(')', i);
+                    args = text.Substring(i + 1, close - i - 1);
+                    i = close + 1;
+                }
+                Type type = FindType(typeName) ?? throw new FormatException(file + ": no component type '" + typeName + "'");
+                Component c = go.CreateComponent(type);
+                if (args != null) SetArgs(c, args);
+            }
+        }
+
+        private static void SetArgs(Component c, string args)
+        {
+            foreach (string part in args.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Aggregate(new List<string>(), JoinVectorParts))
+            {
+                string[] kv = part.Split('=');
+                string key = kv[0].Trim();
+                string value = kv[1].Trim();
+                if (c is Animation anim)
+                {
+                    string[] v = value.Split(' ');
+                    anim.AddClip(new AnimationClip { name = key, length = ParseFloat(v[0]), loop = v.Contains("loop") });
+                    continue;
+                }
+                const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance;
+                FieldInfo field = c.GetType().GetField(key, flags);
+                PropertyInfo prop = field == null ? c.GetType().GetProperty(key, flags) : null;
+                Type target = field?.FieldType ?? prop?.PropertyType ?? throw new FormatException("no member '" + key + "' on " + c.GetType().Name);
+                object parsed = target == typeof(Vector3) ? ParseVector(value)
+                    : target == typeof(Vector2) ? (object)(Vector2)ParseVector(value)
+                    : target == typeof(string) ? value
+                    : Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
+                if (field != null) field.SetValue(c, parsed);
+                else prop.SetValue(c, parsed);
+            }
+        }
+
+        // "size=2,1" was split at its comma; put the numbers back onto their key.
+        private static List<string> JoinVectorParts(List<string> parts, string piece)
+        {
+            if (parts.Count > 0 && !piece.Contains("=")) parts[parts.Count - 1] += "," + piece;
+            else parts.Add(piece);
+            return parts;
+        }
+
+        private static Type FindType(string name)
+        {
+            Type own = typeof(Component).Assembly.GetType("UnityEngine." + name);
+            if (own != null) return own;
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type t = a.GetType(name, false);
+                if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
+            }
+            return null;
+        }
+
+        private static float ParseFloat(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+        private static Vector3 ParseVector(string s)
+        {
+            float[] v = s.Split(',').Select(ParseFloat).ToArray();
+            return new Vector3(v[0], v[1], v.Length > 2 ? v[2] : 0);
+        }
+    }
+}
