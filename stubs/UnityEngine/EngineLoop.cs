@@ -143,7 +143,8 @@ namespace UnityEngine
             return null;
         }
 
-        internal static void Report(Exception e)
+        /// <summary>Logs an exception thrown by game code and keeps it in Errors (for the other stand-ins too).</summary>
+        public static void Report(Exception e)
         {
             Errors.Add(e);
             Debug.LogException(e);
