@@ -13,8 +13,9 @@
 //     <kind> <childName> [<resource>] [key=value ...]
 //                                             a child, in display order. Kinds: image, text,
 //                                             richtext, input, graph, loader, movieclip; comp (the
-//                                             component <resource>, or <Pkg>/<resource> from a
-//                                             package added before); list (a GList whose default
+//                                             component <resource>, or <Pkg>/<resource> from
+//                                             another package, added beside this one when
+//                                             needed); list (a GList whose default
 //                                             item is <resource>). Keys: x, y, w, h, visible=false,
 //                                             text (with _ for spaces), url, items=N (list items
 //                                             made in the view), value and max (progress).
@@ -55,6 +56,7 @@ namespace FairyGUI
 
         public string id { get; private set; }
         public string name { get; private set; }
+        private string m_path;
 
         public static UIPackage AddPackage(string descFilePath)
         {
@@ -62,6 +64,7 @@ namespace FairyGUI
             TextAsset asset = Resources.Load<TextAsset>(descFilePath);
             if (asset == null) throw new Exception("FairyGUI: Cannot load ui package in '" + descFilePath + "'");
             UIPackage pkg = Parse(asset.text, descFilePath);
+            pkg.m_path = descFilePath;
             s_byPath[descFilePath] = pkg;
             s_byName[pkg.name] = pkg;
             return pkg;
@@ -199,9 +202,11 @@ namespace FairyGUI
             int slash = resource.IndexOf('/');
             if (slash >= 0)
             {
-                pkg = GetByName(resource.Substring(0, slash));
+                // A package a view depends on is loaded from beside the package that needs it.
+                string dependency = resource.Substring(0, slash);
+                string dir = from.owner.m_path.Contains("/") ? from.owner.m_path.Substring(0, from.owner.m_path.LastIndexOf('/') + 1) : "";
+                pkg = GetByName(dependency) ?? AddPackage(dir + dependency);
                 res = resource.Substring(slash + 1);
-                if (pkg == null) throw new Exception("FairyGUI: " + from.owner.name + "/" + from.name + " needs package " + resource.Substring(0, slash) + ", which is not added");
             }
             if (!pkg.m_items.TryGetValue(res, out PackageItem found))
                 throw new Exception("FairyGUI: " + from.owner.name + "/" + from.name + " names a missing item " + resource);
