@@ -1,0 +1,19 @@
+using FairyGUI;
+
+namespace Talvenor.CG
+{
+    /// <summary>
+    /// Registers the intro package classes with the UI factory.
+    /// </summary>
+    public class CGBinder
+    {
+        public CGBinder()
+        {
+        }
+
+        public static void BindAll()
+        {
+            UIObjectFactory.SetPackageItemExtension(UI_logo_1.URL, typeof(UI_logo_1));
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using FairyGUI;
+
+namespace Talvenor.FishBox
+{
+    /// <summary>
+    /// Registers the fish-box package classes with the UI factory.
+    /// </summary>
+    public class FishBoxBinder
+    {
+        public FishBoxBinder()
+        {
+        }
+
+        public static void BindAll()
+        {
+            UIObjectFactory.SetPackageItemExtension(UI_con_clock.URL, typeof(UI_con_clock));
+        }
+    }
+}
