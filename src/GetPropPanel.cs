@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using FairyGUI;
 using UnityEngine;
-using Game.Motor;
 using Talvenor.Shop;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using FairyGUI;
 using UnityEngine;
 using Talvenor.Z_Jiaoxue;
-using Game.Motor;
 
 /// <summary>
 /// 一关的通关教学

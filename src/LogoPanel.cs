@@ -6,9 +6,6 @@ using UnityEngine;
 using Talvenor.Cover;
 using SystemTools;
 using FairyGUI;
-using EventLib;
-using EventLib.Module;
-using SimpleSingleton;
 using LitJson;
 
 

@@ -12,9 +12,7 @@ public class SxTest: MonoBehaviour
 
 	private Dictionary<string,List<GameObject>> effectWorldList = new Dictionary<string,List<GameObject>> ();
 	public UIPlayTween _player;
-	private LabelMannger Obj_Label;
 	public GameObject culbObj;
-	private GameTaskTishi tishiObj;
 	private int logBoxNum;
 	private RoleAction _newaction;
 	public GameObject hero_pt;
