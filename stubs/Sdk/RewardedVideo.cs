@@ -1,0 +1,27 @@
+// Stand-in for the phone platform's rewarded video ads: there is no video unless a test has made
+// one available; every request is counted. EngineLoop.Reset clears both.
+using UnityEngine;
+
+namespace Sdk
+{
+    public static class RewardedVideo
+    {
+        /// <summary>Set by a test: a video can be watched to the end.</summary>
+        public static bool Available { get; set; }
+
+        /// <summary>How many times a video was asked for.</summary>
+        public static int Requests { get; private set; }
+
+        static RewardedVideo()
+        {
+            EngineLoop.onReset += () => { Available = false; Requests = 0; };
+        }
+
+        /// <summary>Shows a video; true when it was watched to the end, false for "no video".</summary>
+        public static bool Show()
+        {
+            Requests++;
+            return Available;
+        }
+    }
+}
