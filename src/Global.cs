@@ -1,0 +1,34 @@
+/// <summary>
+/// Game-wide state of the current run: mode, level, pause and speed.
+/// </summary>
+public class Global : SingletonRenvilin<Global>
+{
+    public enum GameModelType { GAME_LEVEL, GAME_ADVENTURE, GAME_ENDLESS }
+
+    public bool IsGamePause;
+    public AddSpeedInfo AddSpeed = new AddSpeedInfo();
+    public GameModelType currentGameModelType;
+    public string currentLevelId;
+
+    public int CurrentSceneId { get; set; }
+
+    /// <summary>The stand-in machine is always online.</summary>
+    public bool GetIsNet
+    {
+        get { return true; }
+    }
+
+    /// <summary>Whether the last endless run was won; set when that run ends.</summary>
+    public bool getEndlessOverScore { get; set; }
+}
+
+/// <summary>The game speed multiplier; 1 unless something speeds the run up.</summary>
+public class AddSpeedInfo
+{
+    public float m_speed = 1f;
+
+    public float getTotalAddSpeed()
+    {
+        return m_speed;
+    }
+}
