@@ -17,7 +17,6 @@ public class ViewTests
     public void EveryPanelsViewIsBuiltAsItsBoundClassWithAllItsFields()
     {
         World.Reset();
-        GameBinderInit.GetInstance().BindAll();
         Type[] panels = typeof(BasePanelManager).Assembly.GetTypes()
             .Where(t => t.IsSubclassOf(typeof(BasePanelManager)) && !t.IsAbstract).ToArray();
         foreach (Type panel in panels)

@@ -8,7 +8,8 @@ using Xunit;
 
 /// <summary>
 /// A fresh game for each test: an empty engine world on a clock at zero, the game's singletons
-/// dropped, and PlayerPrefs in a new temporary file (or a given one, to test a reload).
+/// dropped, PlayerPrefs in a new temporary file (or a given one, to test a reload), and the UI
+/// packages bound as the game's start does.
 /// </summary>
 public static class World
 {
@@ -30,6 +31,7 @@ public static class World
             }
         }
         PlayerPrefs.FilePath = prefsFile ?? Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N") + ".json");
+        GameBinderInit.GetInstance().BindAll();
     }
 
     /// <summary>Runs frames until the condition holds, or fails after the given game time.</summary>
