@@ -49,8 +49,13 @@ namespace UnityEngine
             if (sourceComponent != null) source = sourceComponent.m_gameObject;
             if (source == null) throw new ArgumentException("The Object you want to instantiate is null.");
             var created = new List<MonoBehaviour>();
-            GameObject copy = source.CloneInto(parent, created);
+            var copies = new Dictionary<Object, Object>();
+            GameObject copy = source.CloneInto(parent, created, copies);
             copy.name = source.name + "(Clone)";
+            // References between objects of the copied tree point into the copy, as in Unity.
+            foreach (MonoBehaviour mb in created)
+                foreach (FieldInfo f in mb.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+                    if (f.GetValue(mb) is Object o && copies.TryGetValue(o, out Object mapped)) f.SetValue(mb, mapped);
             EngineLoop.AwakeAll(created);
             if (sourceComponent != null) return copy.m_components[source.m_components.IndexOf(sourceComponent)];
             return copy;
@@ -171,9 +176,11 @@ namespace UnityEngine
             return null;
         }
 
-        internal GameObject CloneInto(Transform parent, List<MonoBehaviour> created)
+        internal GameObject CloneInto(Transform parent, List<MonoBehaviour> created, Dictionary<Object, Object> copies)
         {
             var copy = new GameObject(name, parent != null && parent.m_gameObject.m_isAsset);
+            copies[this] = copy;
+            copies[m_transform] = copy.m_transform;
             copy.tag = tag;
             copy.m_active = m_active;
             copy.m_transform.localPosition = m_transform.localPosition;
@@ -185,10 +192,11 @@ namespace UnityEngine
                 if (c is Transform || c.m_destroyed) continue;
                 Component cc = copy.CreateComponent(c.GetType());
                 cc.CopyFrom(c);
+                copies[c] = cc;
                 if (cc is MonoBehaviour mb) created.Add(mb);
             }
             foreach (Transform child in m_transform.m_children.ToArray())
-                child.m_gameObject.CloneInto(copy.m_transform, created);
+                child.m_gameObject.CloneInto(copy.m_transform, created, copies);
             return copy;
         }
     }

@@ -9,7 +9,9 @@
 // SkinnedMeshRenderer, Renderer, AudioSource, ...) or the game's scripts.
 //   Animation(Idle=2, Walk=1.5 loop)   named clips with their lengths in seconds; "loop" wraps
 //   BoxCollider2D(size=2,1)            other components: public fields or properties set by name
-//                                      (numbers, true/false, text, or x,y[,z] for vectors)
+//                                      (numbers, true/false, text, or x,y[,z] for vectors;
+//                                      @path for an object of this prefab by its path from the
+//                                      root, @ alone for the root)
 // Lines starting with # are comments. Missing art stays blank: only what the scripts look up is here.
 using System;
 using System.Collections.Generic;
@@ -62,22 +64,24 @@ namespace UnityEngine
         {
             if (s_prefabs.TryGetValue(file, out GameObject cached)) return cached;
             var stack = new List<GameObject>();
+            var links = new List<Action<GameObject>>();
             GameObject root = null;
             foreach (string raw in File.ReadAllLines(file))
             {
                 if (raw.Trim().Length == 0 || raw.TrimStart().StartsWith("#")) continue;
                 int depth = (raw.Length - raw.TrimStart().Length) / 2;
-                GameObject go = ParseLine(raw.Trim(), file);
+                GameObject go = ParseLine(raw.Trim(), file, links);
                 if (root == null) root = go;
                 else go.transform.SetParent(stack[depth - 1].transform, false);
                 stack.RemoveRange(depth, stack.Count - depth);
                 stack.Add(go);
             }
+            foreach (Action<GameObject> link in links) link(root);
             s_prefabs[file] = root;
             return root;
         }
 
-        private static GameObject ParseLine(string line, string file)
+        private static GameObject ParseLine(string line, string file, List<Action<GameObject>> links)
         {
             int colon = line.IndexOf(':');
             string head = colon < 0 ? line : line.Substring(0, colon);
@@ -92,11 +96,11 @@ namespace UnityEngine
                 else if (w.StartsWith("scale=")) go.transform.localScale = ParseVector(w.Substring(6));
                 else throw new FormatException(file + ": unknown word '" + w + "' in '" + line + "'");
             }
-            if (colon >= 0) AddComponents(go, line.Substring(colon + 1), file);
+            if (colon >= 0) AddComponents(go, line.Substring(colon + 1), file, links);
             return go;
         }
 
-        private static void AddComponents(GameObject go, string text, string file)
+        private static void AddComponents(GameObject go, string text, string file, List<Action<GameObject>> links)
         {
             int i = 0;
             while (i < text.Length)
@@ -114,11 +118,11 @@ namespace UnityEngine
                 }
                 Type type = FindType(typeName) ?? throw new FormatException(file + ": no component type '" + typeName + "'");
                 Component c = go.CreateComponent(type);
-                if (args != null) SetArgs(c, args);
+                if (args != null) SetArgs(c, args, links);
             }
         }
 
-        private static void SetArgs(Component c, string args)
+        private static void SetArgs(Component c, string args, List<Action<GameObject>> links)
         {
             foreach (string part in args.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Aggregate(new List<string>(), JoinVectorParts))
             {
@@ -135,6 +139,12 @@ namespace UnityEngine
                 FieldInfo field = c.GetType().GetField(key, flags);
                 PropertyInfo prop = field == null ? c.GetType().GetProperty(key, flags) : null;
                 Type target = field?.FieldType ?? prop?.PropertyType ?? throw new FormatException("no member '" + key + "' on " + c.GetType().Name);
+                if (value.StartsWith("@"))
+                {
+                    string path = value.Substring(1);
+                    links.Add(root => field.SetValue(c, path.Length == 0 ? root : root.transform.Find(path).gameObject));
+                    continue;
+                }
                 object parsed = target == typeof(Vector3) ? ParseVector(value)
                     : target == typeof(Vector2) ? (object)(Vector2)ParseVector(value)
                     : target == typeof(string) ? value

@@ -1,0 +1,129 @@
+// Stand-in for the Unity player: loads a scene, runs frames on the virtual clock and takes the
+// user's input as typed commands, one a line, printing what changed on screen after each:
+//   show             the whole UI tree (and the OnGUI buttons, if any)
+//   click PATH       tap a UI object by its path of names (BoxPanel/Chest_08), or a scene object
+//                    (its OnMouseDown) by its name or path
+//   wait SECONDS     run frames for that much game time
+//   key Escape       press a key
+//   touch X Y        put a finger on the screen; drag DX DY moves it and lifts it
+//   pinch DELTA      pinch (zoom) by DELTA
+//   gui LABEL        press an OnGUI button
+//   scene NAME       load a scene, as the Unity editor can
+//   quit
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using FairyGUI;
+using UnityEngine;
+
+public static class Program
+{
+    private static Vector2 s_finger;
+
+    public static int Main(string[] args)
+    {
+        string scene = "Main";
+        for (int i = 0; i + 1 < args.Length; i++)
+        {
+            if (args[i] == "--scene") scene = args[++i];
+            else if (args[i] == "--prefs") PlayerPrefs.FilePath = args[++i];
+        }
+        Debug.logger = line => Console.WriteLine("  log: " + line);
+        EngineLoop.sceneBuilder = Scenes.Build;
+        EngineLoop.LoadScene(scene);
+        EngineLoop.Frame(EngineLoop.FrameStep);
+        string before = Screen();
+        Console.Write(before);
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length == 0) continue;
+            if (w[0] == "quit") break;
+            try
+            {
+                if (!Run(w)) Console.WriteLine("? commands: show, click PATH, wait SECONDS, key Escape, touch X Y, drag DX DY, pinch DELTA, gui LABEL, scene NAME, quit");
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("error: " + e.Message);
+            }
+            string now = Screen();
+            if (w[0] == "show") Console.Write(now);
+            else PrintChanges(before, now);
+            before = now;
+        }
+        PlayerPrefs.Save();
+        return 0;
+    }
+
+    private static bool Run(string[] w)
+    {
+        string rest = string.Join(" ", w.Skip(1));
+        switch (w[0])
+        {
+            case "show":
+                return true;
+            case "click":
+                if (GRoot.inst.Find(rest) != null) GRoot.inst.Click(rest);
+                else
+                {
+                    GameObject go = GameObject.Find(rest);
+                    if (go == null) throw new InvalidOperationException("nothing at " + rest);
+                    EngineLoop.SendMouseDown(go);
+                }
+                break;
+            case "wait":
+                EngineLoop.Run(Number(w[1]));
+                return true;
+            case "key":
+                Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1]));
+                break;
+            case "touch":
+                s_finger = new Vector2(Number(w[1]), Number(w[2]));
+                Stage.inst.TouchMove(s_finger);
+                break;
+            case "drag":
+                var to = new Vector2(s_finger.x + Number(w[1]), s_finger.y + Number(w[2]));
+                for (int i = 1; i <= 10; i++)
+                {
+                    Stage.inst.TouchMove(s_finger + (to - s_finger) * (i / 10f));
+                    EngineLoop.Frame(EngineLoop.FrameStep);
+                }
+                s_finger = to;
+                Stage.inst.TouchEnd();
+                break;
+            case "pinch":
+                PinchGesture.Pinch(Number(w[1]));
+                break;
+            case "gui":
+                GUI.Press(rest);
+                break;
+            case "scene":
+                EngineLoop.LoadScene(w[1]);
+                break;
+            default:
+                return false;
+        }
+        EngineLoop.Frame(EngineLoop.FrameStep);
+        return true;
+    }
+
+    private static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+    private static string Screen()
+    {
+        string gui = GUI.Drawn.Count == 0 ? "" : "OnGUI: " + string.Join(" ", GUI.Drawn) + "\n";
+        return "[" + EngineLoop.CurrentScene + "]\n" + GRoot.inst.Dump() + gui;
+    }
+
+    /// <summary>Lines that appeared (+) or went (-) since the last command.</summary>
+    private static void PrintChanges(string before, string now)
+    {
+        List<string> old = before.Split('\n').ToList();
+        List<string> cur = now.Split('\n').ToList();
+        foreach (string l in old.Except(cur)) if (l.Length > 0) Console.WriteLine("- " + l);
+        foreach (string l in cur.Except(old)) if (l.Length > 0) Console.WriteLine("+ " + l);
+    }
+}
