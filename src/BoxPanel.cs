@@ -140,7 +140,7 @@ public class BoxPanel : BasePanelManager
     private void ShowFreeBox()
     {
         // Controller index 0 shows the free chest as available, 1 shows the countdown.
-        if(!BoxSystem.GetInstance().FreeBoxCanOpen())
+        if(BoxSystem.GetInstance().FreeBoxCanOpen())
         {
             m_chest.m_Chest_09.m_c1.selectedIndex = 0;
             ShowFreeEff();
@@ -243,7 +243,7 @@ public class BoxPanel : BasePanelManager
         // Currency listeners are removed before the close animation so no updates reach a closing
         // panel.
         ItemSystem.GetInstance().RemoveGoldCountEvent(UpdataGoldCount);
-        ItemSystem.GetInstance().RemoveDiamondEvent(UpdataDiamondCount);
+        ItemSystem.GetInstance().RemoveDiamondCountEvent(UpdataDiamondCount);
         PlayClosePanelAni(CloseCallBack);
     }
 
