@@ -99,11 +99,11 @@ namespace FairyGUI
             onTouchMove.Call();
         }
 
-        /// <summary>Lifts every finger and sends a touch end.</summary>
+        /// <summary>Sends a touch end, then lifts every finger (Unity still counts a lifting finger).</summary>
         public void TouchEnd()
         {
-            Input.SetTouches();
             onTouchEnd.Call();
+            Input.SetTouches();
         }
     }
 

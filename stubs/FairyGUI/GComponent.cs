@@ -242,7 +242,7 @@ namespace FairyGUI
         {
             if (o is GImage) return;
             sb.Append(' ', depth * 2).Append(o.name.Length > 0 ? o.name : "#" + index);
-            if (!o.visible)
+            if (!o.shown)
             {
                 sb.Append(" (hidden)\n");
                 return;
@@ -281,7 +281,7 @@ namespace FairyGUI
             GObject target = Find(path);
             if (target == null) throw new InvalidOperationException("No UI object at " + path);
             for (GObject o = target; o != null; o = o.parent)
-                if (!o.visible || !o.touchable) throw new InvalidOperationException(path + " cannot be tapped: " + o.name + " is hidden or untouchable");
+                if (!o.shown || !o.touchable) throw new InvalidOperationException(path + " cannot be tapped: " + o.name + " is hidden or untouchable");
             for (GObject o = target; o != null && !(o is GRoot); o = o.parent) o.onClick.Call();
         }
     }

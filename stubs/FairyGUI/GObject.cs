@@ -23,6 +23,8 @@ namespace FairyGUI
         public bool grayed { get; set; }
         public bool touchable { get; set; } = true;
 
+        internal string m_gearController;
+        internal int[] m_gearPages;
         private int m_sortingOrder;
         private EventListener m_onClick;
         private DisplayObject m_displayObject;
@@ -76,6 +78,17 @@ namespace FairyGUI
         {
             for (GObject o = this; o != null && !(o is GRoot); o = o.parent) pt = new Vector2(pt.x + o.x, pt.y + o.y);
             return pt;
+        }
+
+        /// <summary>Visible, and on a page of its display gear's controller when it has one.</summary>
+        internal bool shown
+        {
+            get
+            {
+                if (!visible) return false;
+                Controller c = m_gearController == null ? null : parent?.GetController(m_gearController);
+                return c == null || System.Array.IndexOf(m_gearPages, c.selectedIndex) >= 0;
+            }
         }
 
         public bool onStage

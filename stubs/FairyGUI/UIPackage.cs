@@ -18,7 +18,9 @@
 //                                             needed); list (a GList whose default
 //                                             item is <resource>). Keys: x, y, w, h, visible=false,
 //                                             text (with _ for spaces), url, items=N (list items
-//                                             made in the view), value and max (progress).
+//                                             made in the view), value and max (progress),
+//                                             show=c1:0,2 (a display gear: shown only while the
+//                                             component's controller c1 is on page 0 or 2).
 //   image <name> <itemId>                     an image item (art is names only)
 // An item's URL is "ui://" + package id + item id. CreateObject makes the class registered for the
 // item's URL (UIObjectFactory), builds its children first (each child component the same way), then
@@ -230,6 +232,10 @@ namespace FairyGUI
                 case "items": ((GList)child).numItems = int.Parse(value, CultureInfo.InvariantCulture); break;
                 case "value": ((GProgressBar)child).value = Num(); break;
                 case "max": ((GProgressBar)child).max = Num(); break;
+                case "show":
+                    child.m_gearController = value.Substring(0, value.IndexOf(':'));
+                    child.m_gearPages = value.Substring(value.IndexOf(':') + 1).Split(',').Select(int.Parse).ToArray();
+                    break;
                 default: throw new FormatException("unknown key '" + key + "' on " + child.name);
             }
         }

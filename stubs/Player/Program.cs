@@ -11,7 +11,6 @@
 //   scene NAME       load a scene, as the Unity editor can
 //   quit
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using FairyGUI;
@@ -118,12 +117,20 @@ public static class Program
         return "[" + EngineLoop.CurrentScene + "]\n" + GRoot.inst.Dump() + gui;
     }
 
-    /// <summary>Lines that appeared (+) or went (-) since the last command.</summary>
+    /// <summary>Lines that appeared (+) or went (-) since the last command, in screen order.</summary>
     private static void PrintChanges(string before, string now)
     {
-        List<string> old = before.Split('\n').ToList();
-        List<string> cur = now.Split('\n').ToList();
-        foreach (string l in old.Except(cur)) if (l.Length > 0) Console.WriteLine("- " + l);
-        foreach (string l in cur.Except(old)) if (l.Length > 0) Console.WriteLine("+ " + l);
+        string[] a = before.TrimEnd('\n').Split('\n'), b = now.TrimEnd('\n').Split('\n');
+        var common = new int[a.Length + 1, b.Length + 1];
+        for (int i = a.Length - 1; i >= 0; i--)
+            for (int j = b.Length - 1; j >= 0; j--)
+                common[i, j] = a[i] == b[j] ? common[i + 1, j + 1] + 1 : Math.Max(common[i + 1, j], common[i, j + 1]);
+        int x = 0, y = 0;
+        while (x < a.Length || y < b.Length)
+        {
+            if (x < a.Length && y < b.Length && a[x] == b[y]) { x++; y++; }
+            else if (y < b.Length && (x == a.Length || common[x, y + 1] >= common[x + 1, y])) Console.WriteLine("+ " + b[y++]);
+            else Console.WriteLine("- " + a[x++]);
+        }
     }
 }

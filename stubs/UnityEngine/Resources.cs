@@ -166,10 +166,16 @@ namespace UnityEngine
         {
             Type own = typeof(Component).Assembly.GetType("UnityEngine." + name);
             if (own != null) return own;
-            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            for (int pass = 0; pass < 2; pass++)
             {
-                Type t = a.GetType(name, false);
-                if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
+                foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    Type t = a.GetType(name, false);
+                    if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
+                }
+                // The game's scripts may not be loaded yet: load the assemblies beside the program.
+                foreach (string dll in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+                    try { Assembly.Load(AssemblyName.GetAssemblyName(dll)); } catch (Exception e) when (e is IOException || e is BadImageFormatException) { }
             }
             return null;
         }
