@@ -168,7 +168,7 @@ public class MapPanel : BasePanelManager
 
     private void OnCloseClick()
     {
-        AudioManager.Instance.PlayBG((int) VoiceId.Voice_Click);
+        AudioManager.Instance.Play((int) VoiceId.Voice_Click);
         // Clears GoToMap only on an explicit close, not when the PanelManager closes the panel.
         PanelManager.GetInstance().GoToMap = false;
         Singleton<PanelManager>.GetInstance().RemoveCloseCallBack(ClosePanel);

@@ -15,6 +15,10 @@ namespace Talvenor.Prompt
         {
             UIObjectFactory.SetPackageItemExtension(UI_wupin.URL, typeof(UI_wupin));
             UIObjectFactory.SetPackageItemExtension(UI_Jiangli_ban.URL, typeof(UI_Jiangli_ban));
+            UIObjectFactory.SetPackageItemExtension(UI_tishi_main.URL, typeof(UI_tishi_main));
+            UIObjectFactory.SetPackageItemExtension(UI_huode_main.URL, typeof(UI_huode_main));
+            UIObjectFactory.SetPackageItemExtension(UI_huode_ban.URL, typeof(UI_huode_ban));
+            UIObjectFactory.SetPackageItemExtension(UI_renwu_main.URL, typeof(UI_renwu_main));
         }
     }
 }

@@ -19,6 +19,9 @@ namespace Talvenor.Shop
             UIObjectFactory.SetPackageItemExtension(UI_shop_ban_shiwan_03.URL, typeof(UI_shop_ban_shiwan_03));
             UIObjectFactory.SetPackageItemExtension(UI_shop_button_price.URL, typeof(UI_shop_button_price));
             UIObjectFactory.SetPackageItemExtension(UI_shop_gxhd.URL, typeof(UI_shop_gxhd));
+            UIObjectFactory.SetPackageItemExtension(UI_shop_main.URL, typeof(UI_shop_main));
+            UIObjectFactory.SetPackageItemExtension(UI_shop_gift_main.URL, typeof(UI_shop_gift_main));
+            UIObjectFactory.SetPackageItemExtension(UI_shop_gift_ban.URL, typeof(UI_shop_gift_ban));
         }
     }
 }

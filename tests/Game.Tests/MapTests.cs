@@ -1,0 +1,75 @@
+using FairyGUI;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The adventure map and its level info.</summary>
+public class MapTests
+{
+    private const string Point = "MapPanel/list_gk/#0/renzhe_gk_dian_";
+
+    private static int Page(string path)
+    {
+        return GRoot.inst.Find(path).asCom.GetController("c1").selectedIndex;
+    }
+
+    private static void Pass(string levelId, int stars)
+    {
+        MapData map = MapSystem.GetInstance().GetMapData(levelId);
+        map.m_pass = true;
+        map.m_star = stars;
+    }
+
+    [Fact]
+    public void MapShowsPassedLevelsPaysTheirMissionsAndGatesLevel501003()
+    {
+        World.Reset();
+        Pass("501001", 3);
+        Pass("501002", 1);
+        BasePanelManager.CreatePanel<MapPanel>("MapPanel");
+        // The missions met and not yet paid: all three of the first level, one of the second.
+        Assert.Equal(4, GRoot.inst.Find("FishPropPanel/list_prop").asCom.numChildren);
+        Assert.Equal("400", GRoot.inst.Find("MapPanel/renzhe_up/gold").text);
+        Assert.Equal(10, ItemSystem.GetInstance().DiamondCount);
+        GRoot.inst.Click("FishPropPanel/btn_close");
+        Assert.Equal(3, Page(Point + "01/renzhe_stars"));
+        Assert.Equal(0, Page(Point + "03"));
+        Assert.Equal(1, Page(Point + "04"));
+
+        GRoot.inst.Click(Point + "03");
+        Assert.Equal("现价：12元", GRoot.inst.Find("NewGiftRRPanel/gifts/#0/font_xianjia").text);
+        GRoot.inst.Click("NewGiftRRPanel/btn_close");
+        ShopSystem.GetInstance().BuyPropBox(1110);
+        GRoot.inst.Click(Point + "03");
+        Assert.NotNull(GameObject.Find("MapInfoPanel"));
+        GRoot.inst.Click("MapInfoPanel/face/button_close");
+        GRoot.inst.Click("MapPanel/button_close");
+        EngineLoop.Frame(EngineLoop.FrameStep);
+        Assert.Null(GameObject.Find("MapPanel"));
+        Assert.Null(GameObject.Find("MapInfoPanel"));
+        Assert.False(PanelManager.GetInstance().GoToMap);
+        Assert.Empty(EngineLoop.Errors);
+    }
+
+    [Fact]
+    public void LevelInfoShowsMissionsAndStarsAndStartsTheLevel()
+    {
+        World.Reset();
+        Pass("501001", 2);
+        BasePanelManager.CreatePanel<MapPanel>("MapPanel");
+        GRoot.inst.Click("FishPropPanel/btn_close");
+        GRoot.inst.Click(Point + "01");
+        const string face = "MapInfoPanel/face/";
+        Assert.Equal("获得3星", GRoot.inst.Find(face + "Task_Eject_04").text);
+        Assert.Equal("X10", GRoot.inst.Find(face + "renzhe_jiangli_03/num").text);
+        Assert.Equal(1, Page(face + "renzhe_big_stars_02"));
+        Assert.Equal(0, Page(face + "renzhe_big_stars_03"));
+
+        GRoot.inst.Click(face + "renzhe_button_start");
+        EngineLoop.Frame(EngineLoop.FrameStep);
+        Assert.Equal("Game", EngineLoop.CurrentScene);
+        Assert.Equal(Global.GameModelType.GAME_ADVENTURE, Global.Instance.currentGameModelType);
+        Assert.Equal("501001", Global.Instance.currentLevelId);
+        Assert.True(PanelManager.GetInstance().GoToMap);
+        Assert.Empty(EngineLoop.Errors);
+    }
+}
