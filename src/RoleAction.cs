@@ -162,7 +162,7 @@ public class RoleAction : MonoBehaviour
     {
 
 
-        if (GameObject.Find("FishUpPanel") == null && 
+        if (GameObject.Find("NewFishUpPanel") == null && 
 			GameObject.Find("FishPropPanel") == null && 
 			GameObject.Find("PromptPanel")==null&&
 			GameObject.Find("ShopPanel") == null &&

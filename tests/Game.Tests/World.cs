@@ -34,6 +34,15 @@ public static class World
         GameBinderInit.GetInstance().BindAll();
     }
 
+    /// <summary>Builds the fish farm as the Pool scene does and runs it until its loading screen has closed.</summary>
+    public static void Farm()
+    {
+        EngineLoop.sceneBuilder = Scenes.Build;
+        EngineLoop.LoadScene("Pool");
+        EngineLoop.Frame(EngineLoop.FrameStep);
+        RunUntil(() => GameObject.Find("NewPoolPanel") == null, 5);
+    }
+
     /// <summary>Runs frames until the condition holds, or fails after the given game time.</summary>
     public static void RunUntil(Func<bool> condition, float seconds)
     {

@@ -36,6 +36,7 @@ namespace Talvenor.Cover
             UIObjectFactory.SetPackageItemExtension(UI_yc_siyang.URL, typeof(UI_yc_siyang));
             UIObjectFactory.SetPackageItemExtension(UI_Fish_up.URL, typeof(UI_Fish_up));
             UIObjectFactory.SetPackageItemExtension(UI_Level_maxItem.URL, typeof(UI_Level_maxItem));
+            UIObjectFactory.SetPackageItemExtension(UI_yc_plusTime.URL, typeof(UI_yc_plusTime));
         }
     }
 }

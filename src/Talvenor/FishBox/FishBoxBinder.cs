@@ -14,6 +14,8 @@ namespace Talvenor.FishBox
         public static void BindAll()
         {
             UIObjectFactory.SetPackageItemExtension(UI_con_clock.URL, typeof(UI_con_clock));
+            UIObjectFactory.SetPackageItemExtension(UI_yugang_main.URL, typeof(UI_yugang_main));
+            UIObjectFactory.SetPackageItemExtension(UI_yg_toolclip.URL, typeof(UI_yg_toolclip));
         }
     }
 }
