@@ -79,7 +79,7 @@ public abstract class BasePanelManager : MonoBehaviour
     /// Gives back the z-order and the stack entry, and destroys the panel after delay seconds (at
     /// the end of the frame at the least).
     /// </summary>
-    protected void OnClosePanel(float delay = 0f)
+    protected internal void OnClosePanel(float delay = 0f)
     {
         GameUIPanelController controller = SingletonRenvilin<GameUIPanelController>.Instance;
         controller.RemovePanelZorder();

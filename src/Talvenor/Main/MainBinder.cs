@@ -1,7 +1,9 @@
+using FairyGUI;
+
 namespace Talvenor.Main
 {
     /// <summary>
-    /// Binder of the shared item-art package; it has no classes of its own to register.
+    /// Registers the hub's package classes with the UI factory.
     /// </summary>
     public class MainBinder
     {
@@ -11,6 +13,7 @@ namespace Talvenor.Main
 
         public static void BindAll()
         {
+            UIObjectFactory.SetPackageItemExtension(UI_Main_ditu.URL, typeof(UI_Main_ditu));
         }
     }
 }
