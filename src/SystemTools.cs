@@ -55,7 +55,6 @@ namespace SystemTools
             if (xml.m_motorboat.ContainsKey(id)) return IdType.MOTOR;
             return IdType.NOTHING;
         }
-    
 
         /// <summary>Saves value to PlayerPrefs under key as LitJson text.</summary>
         public static void Save(string key, object value)
