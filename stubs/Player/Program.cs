@@ -1,11 +1,14 @@
 // Stand-in for the Unity player: loads a scene, runs frames on the virtual clock and takes the
 // user's input as typed commands, one a line, printing what changed on screen after each:
 //   show             the whole UI tree (and the OnGUI buttons, if any)
+//   objects          the scene's objects: name, position, clips playing, texture offsets, inactive
+//                    ones marked (not part of the changes printed after each command)
 //   click PATH       tap a UI object by its path of names (BoxPanel/Chest_08), or a scene object
 //                    (its OnMouseDown) by its name or path
 //   wait SECONDS     run frames for that much game time
 //   key Escape       press a key
-//   touch X Y        put a finger on the screen; drag DX DY moves it and lifts it
+//   touch X Y        put a finger on the screen; drag DX DY moves it and lifts it (a drag over
+//                    a list scrolls it)
 //   pinch DELTA      pinch (zoom) by DELTA
 //   gui LABEL        press an OnGUI button
 //   scene NAME       load a scene, as the Unity editor can
@@ -42,7 +45,7 @@ public static class Program
             if (w[0] == "quit") break;
             try
             {
-                if (!Run(w)) Console.WriteLine("? commands: show, click PATH, wait SECONDS, key Escape, touch X Y, drag DX DY, pinch DELTA, gui LABEL, scene NAME, quit");
+                if (!Run(w)) Console.WriteLine("? commands: show, objects, click PATH, wait SECONDS, key Escape, touch X Y, drag DX DY, pinch DELTA, gui LABEL, scene NAME, quit");
             }
             catch (Exception e)
             {
@@ -63,6 +66,9 @@ public static class Program
         switch (w[0])
         {
             case "show":
+                return true;
+            case "objects":
+                Console.Write(EngineLoop.DumpObjects());
                 return true;
             case "click":
                 if (GRoot.inst.Find(rest) != null) GRoot.inst.Click(rest);

@@ -42,7 +42,7 @@ namespace UnityEngine
     public sealed class Animation : Behaviour
     {
         private readonly List<AnimationClip> m_clips = new List<AnimationClip>();
-        private readonly Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
+        internal readonly Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
 
         internal void AddClip(AnimationClip clip)
         {

@@ -22,7 +22,7 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        private readonly System.Collections.Generic.Dictionary<string, Vector2> m_offsets = new System.Collections.Generic.Dictionary<string, Vector2>();
+        internal readonly System.Collections.Generic.Dictionary<string, Vector2> m_offsets = new System.Collections.Generic.Dictionary<string, Vector2>();
 
         public Color color { get; set; } = Color.white;
 
@@ -36,7 +36,7 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        private Material m_material;
+        internal Material m_material;
 
         public bool enabled { get; set; } = true;
 

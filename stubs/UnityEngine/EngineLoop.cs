@@ -18,6 +18,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 
 namespace UnityEngine
 {
@@ -63,6 +64,40 @@ namespace UnityEngine
         internal static void AddToScene(GameObject go) { s_scene.Add(go); }
 
         internal static IEnumerable<GameObject> SceneObjects() { return s_scene.ToArray(); }
+
+        /// <summary>
+        /// The scene's objects as text, one a line, root objects in the order they were made and
+        /// children indented under them: name, world position, the clips playing, a material's
+        /// texture offset where one is set. An inactive object shows "(inactive)" without its children.
+        /// </summary>
+        public static string DumpObjects()
+        {
+            var sb = new StringBuilder();
+            foreach (GameObject go in s_scene)
+                if (go.m_transform.m_parent == null) DumpObject(sb, go, 0);
+            return sb.ToString();
+        }
+
+        private static void DumpObject(StringBuilder sb, GameObject go, int depth)
+        {
+            sb.Append(' ', depth * 2).Append(go.name).Append(' ').Append(go.m_transform.position);
+            if (!go.activeSelf)
+            {
+                sb.Append(" (inactive)\n");
+                return;
+            }
+            foreach (Component c in go.m_components)
+            {
+                if (c is Animation a)
+                    foreach (AnimationState s in a.m_states.Values)
+                        if (s.m_playing) sb.Append(" playing:").Append(s.name);
+                if (c is Renderer r && r.m_material != null)
+                    foreach (Vector2 offset in r.m_material.m_offsets.Values)
+                        sb.Append(" offset=").Append(string.Format("({0:F2}, {1:F2})", offset.x, offset.y));
+            }
+            sb.Append('\n');
+            foreach (Transform child in go.m_transform.m_children) DumpObject(sb, child.m_gameObject, depth + 1);
+        }
 
         internal static void Register(Component c)
         {
