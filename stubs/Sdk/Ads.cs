@@ -1,5 +1,5 @@
-// Stand-in for the phone platform's banner and interstitial ads: records what is shown.
-// EngineLoop.Reset clears it.
+// Stand-in for the phone platform's banner and interstitial ads: records what is shown and logs
+// each request. EngineLoop.Reset clears it.
 using UnityEngine;
 
 namespace Sdk
@@ -17,10 +17,22 @@ namespace Sdk
             EngineLoop.onReset += () => { BannerVisible = false; Interstitials = 0; };
         }
 
-        public static void ShowBanner() { BannerVisible = true; }
+        public static void ShowBanner()
+        {
+            BannerVisible = true;
+            Debug.Log("Sdk: banner shown");
+        }
 
-        public static void HideBanner() { BannerVisible = false; }
+        public static void HideBanner()
+        {
+            BannerVisible = false;
+            Debug.Log("Sdk: banner hidden");
+        }
 
-        public static void ShowInterstitial() { Interstitials++; }
+        public static void ShowInterstitial()
+        {
+            Interstitials++;
+            Debug.Log("Sdk: interstitial shown");
+        }
     }
 }

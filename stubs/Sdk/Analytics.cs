@@ -1,4 +1,5 @@
-// Stand-in for the analytics service: records each event sent. EngineLoop.Reset clears them.
+// Stand-in for the analytics service: records and logs each event sent. EngineLoop.Reset clears
+// them.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -17,6 +18,7 @@ namespace Sdk
         public static void Send(string name, string value)
         {
             Events.Add((name, value));
+            Debug.Log("Sdk: analytics event " + name + " " + value);
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the phone platform's billing: a purchase answers "unpaid" unless a test has made
-// purchases pay, and every request is recorded. EngineLoop.Reset clears both.
+// purchases pay, and every request is recorded and logged with its answer. EngineLoop.Reset
+// clears both.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -22,6 +23,7 @@ namespace Sdk
         public static bool Purchase(int goodsId, int channel)
         {
             Requests.Add((goodsId, channel));
+            Debug.Log("Sdk: purchase of goods " + goodsId + " through channel " + channel + ": " + (Pays ? "paid" : "unpaid"));
             return Pays;
         }
     }

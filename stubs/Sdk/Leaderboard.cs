@@ -1,6 +1,6 @@
 // Stand-in for the leaderboard server: keeps the uploaded scores in memory and answers ranked
-// slices of them, best score first. It can be made unreachable by a test. EngineLoop.Reset
-// clears it.
+// slices of them, best score first; each request is logged with its answer. It can be made
+// unreachable by a test. EngineLoop.Reset clears it.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -34,18 +34,22 @@ namespace Sdk
         {
             s_entries.RemoveAll(e => e.uid == uid);
             s_entries.Add(new Entry { uid = uid, name = name, score = score });
+            Debug.Log("Sdk: leaderboard upload " + uid + " " + name + " " + score);
         }
 
         /// <summary>Up to count entries from the 0-based rank start; equal scores keep upload order.</summary>
         public static List<Entry> Fetch(int start, int count)
         {
-            return s_entries.OrderByDescending(e => e.score).Skip(start).Take(count).ToList();
+            List<Entry> slice = s_entries.OrderByDescending(e => e.score).Skip(start).Take(count).ToList();
+            Debug.Log("Sdk: leaderboard fetch from rank " + (start + 1) + ": " + slice.Count + " of " + count + " rows");
+            return slice;
         }
 
         /// <summary>The player's 1-based rank, or -1 without a score.</summary>
         public static int RankOf(int uid)
         {
             int index = s_entries.OrderByDescending(e => e.score).ToList().FindIndex(e => e.uid == uid);
+            Debug.Log("Sdk: leaderboard rank of " + uid + ": " + (index < 0 ? "none" : (index + 1).ToString()));
             return index < 0 ? -1 : index + 1;
         }
     }

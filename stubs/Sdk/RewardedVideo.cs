@@ -1,5 +1,6 @@
 // Stand-in for the phone platform's rewarded video ads: there is no video unless a test has made
-// one available; every request is counted. EngineLoop.Reset clears both.
+// one available; every request is counted and logged with its answer. EngineLoop.Reset clears
+// both.
 using UnityEngine;
 
 namespace Sdk
@@ -21,6 +22,7 @@ namespace Sdk
         public static bool Show()
         {
             Requests++;
+            Debug.Log("Sdk: rewarded video asked for: " + (Available ? "watched" : "no video"));
             return Available;
         }
     }

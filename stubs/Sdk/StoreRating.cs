@@ -1,5 +1,5 @@
-// Stand-in for the app store's rating page: counts how often it was opened. EngineLoop.Reset
-// clears it.
+// Stand-in for the app store's rating page: counts and logs each time it was opened.
+// EngineLoop.Reset clears it.
 using UnityEngine;
 
 namespace Sdk
@@ -13,6 +13,10 @@ namespace Sdk
             EngineLoop.onReset += () => Opened = 0;
         }
 
-        public static void Open() { Opened++; }
+        public static void Open()
+        {
+            Opened++;
+            Debug.Log("Sdk: store rating page opened");
+        }
     }
 }
