@@ -1,7 +1,7 @@
 // Stand-in for FairyGUI: the display objects under the widgets, the stage that runs the UI on the
-// engine's frames (transitions, OnUpdate) and takes touches, GoWrapper for 3D objects shown in a
-// graph, and the pinch gesture. A driver moves fingers with TouchMove/TouchEnd and pinches with
-// PinchGesture.Pinch.
+// engine's frames (transitions, OnUpdate) and takes touches (a finger dragged over a list scrolls
+// it), GoWrapper for 3D objects shown in a graph, and the pinch gesture. A driver moves fingers with
+// TouchMove/TouchEnd and pinches with PinchGesture.Pinch.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -45,6 +45,7 @@ namespace FairyGUI
     {
         private static Stage s_inst;
         private readonly List<Transition> m_playing = new List<Transition>();
+        private GList m_dragged;
         internal GRoot root;
 
         public static Stage inst
@@ -88,13 +89,21 @@ namespace FairyGUI
         private void Reset()
         {
             m_playing.Clear();
+            m_dragged = null;
             if (root != null) root.RemoveChildren();
             PinchGesture.s_all.Clear();
         }
 
-        /// <summary>Puts fingers at these screen points and sends a touch move.</summary>
+        /// <summary>
+        /// Puts fingers at these screen points and sends a touch move. A finger put down over a list
+        /// drags it: as it moves, the list scrolls and sends its scroll event.
+        /// </summary>
         public void TouchMove(params Vector2[] fingers)
         {
+            if (fingers.Length == 1 && Input.touchCount == 0)
+                m_dragged = root?.ListAt(new Vector2(fingers[0].x, Screen.height - fingers[0].y));
+            else if (fingers.Length == 1 && m_dragged != null && !m_dragged.isDisposed)
+                m_dragged.scrollPane.percY += (fingers[0].y - Input.touches[0].position.y) / m_dragged.height;
             Input.SetTouches(fingers);
             onTouchMove.Call();
         }
@@ -104,6 +113,7 @@ namespace FairyGUI
         {
             onTouchEnd.Call();
             Input.SetTouches();
+            m_dragged = null;
         }
     }
 

@@ -62,6 +62,21 @@ namespace FairyGUI
             m_children.AddRange(sorted);
         }
 
+        /// <summary>The topmost shown list under a point in the root's coordinates, or null.</summary>
+        internal GList ListAt(Vector2 pt)
+        {
+            GList found = null;
+            foreach (GObject child in m_children)
+            {
+                if (!child.shown || !(child is GComponent c)) continue;
+                Vector2 p = child.LocalToGlobal(Vector2.zero);
+                if (child is GList list && pt.x >= p.x && pt.y >= p.y && pt.x < p.x + list.width && pt.y < p.y + list.height)
+                    found = list;
+                found = c.ListAt(pt) ?? found;
+            }
+            return found;
+        }
+
         internal void Tick()
         {
             OnUpdate();
@@ -111,6 +126,7 @@ namespace FairyGUI
         }
     }
 
+    /// <summary>A vertical scroll: a drag the list's full height scrolls it from one end to the other.</summary>
     public class ScrollPane : EventDispatcher
     {
         private float m_percY;
@@ -228,8 +244,8 @@ namespace FairyGUI
 
         /// <summary>
         /// The UI tree as text, one object a line, panels first in drawing order: name, type, text,
-        /// controller pages, loader urls, progress. Hidden objects show "(hidden)" without their
-        /// children; images are left out.
+        /// controller pages, loader urls, progress, a position away from the parent's origin. Hidden
+        /// objects show "(hidden)" without their children; images are left out unless placed.
         /// </summary>
         public string Dump()
         {
@@ -240,7 +256,7 @@ namespace FairyGUI
 
         private static void DumpTree(StringBuilder sb, GObject o, int depth, int index)
         {
-            if (o is GImage) return;
+            if (o is GImage && o.x == 0 && o.y == 0) return;
             sb.Append(' ', depth * 2).Append(o.name.Length > 0 ? o.name : "#" + index);
             if (!o.shown)
             {

@@ -1,6 +1,7 @@
 // Stand-in for FairyGUI: GObject and the simple widgets. Nothing is drawn: each object keeps the
 // state the game sets (position, size, visibility, text, url, value) so the UI tree can be printed
 // and clicked through.
+using System.Globalization;
 using System.Text;
 using UnityEngine;
 
@@ -115,6 +116,7 @@ namespace FairyGUI
             sb.Append(' ').Append(GetType().Name);
             if (!string.IsNullOrEmpty(text)) sb.Append(" \"").Append(text).Append('"');
             if (grayed) sb.Append(" grayed");
+            if (x != 0 || y != 0) sb.Append(" at ").Append(x.ToString("0.#", CultureInfo.InvariantCulture)).Append(',').Append(y.ToString("0.#", CultureInfo.InvariantCulture));
         }
     }
 

@@ -51,6 +51,27 @@ public class MapTests
     }
 
     [Fact]
+    public void DraggingTheMapScrollsItAndMovesTheBackgroundAgainstTheScroll()
+    {
+        World.Reset();
+        BasePanelManager.CreatePanel<MapPanel>("MapPanel");
+        GObject background = GRoot.inst.Find("MapPanel/renzhe_main_01");
+        // From the bottom, a finger moving down scrolls up: the background moves down a unit a move.
+        Stage.inst.TouchMove(new Vector2(360, 640));
+        Stage.inst.TouchMove(new Vector2(360, 500));
+        Stage.inst.TouchMove(new Vector2(360, 400));
+        Stage.inst.TouchEnd();
+        Assert.True(GRoot.inst.Find("MapPanel/list_gk").asCom.scrollPane.percY < 1);
+        Assert.Equal(2, background.y);
+        // Scrolling back moves it up, and past the top it wraps to the bottom of the screen.
+        Stage.inst.TouchMove(new Vector2(360, 400));
+        Stage.inst.TouchMove(new Vector2(360, 450));
+        Stage.inst.TouchMove(new Vector2(360, 500));
+        Assert.Equal(GRoot.inst.viewHeight, background.y);
+        Assert.Empty(EngineLoop.Errors);
+    }
+
+    [Fact]
     public void LevelInfoShowsMissionsAndStarsAndStartsTheLevel()
     {
         World.Reset();
