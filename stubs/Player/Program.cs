@@ -9,6 +9,7 @@
 //   pinch DELTA      pinch (zoom) by DELTA
 //   gui LABEL        press an OnGUI button
 //   scene NAME       load a scene, as the Unity editor can
+//   finish win|lose  end the running level (LevelRunner, the stand-in for the level runner)
 //   quit
 using System;
 using System.Globalization;
@@ -42,7 +43,7 @@ public static class Program
             if (w[0] == "quit") break;
             try
             {
-                if (!Run(w)) Console.WriteLine("? commands: show, click PATH, wait SECONDS, key Escape, touch X Y, drag DX DY, pinch DELTA, gui LABEL, scene NAME, quit");
+                if (!Run(w)) Console.WriteLine("? commands: show, click PATH, wait SECONDS, key Escape, touch X Y, drag DX DY, pinch DELTA, gui LABEL, scene NAME, finish win|lose, quit");
             }
             catch (Exception e)
             {
@@ -101,6 +102,10 @@ public static class Program
                 break;
             case "scene":
                 EngineLoop.LoadScene(w[1]);
+                break;
+            case "finish" when w.Length == 2 && (w[1] == "win" || w[1] == "lose"):
+                if (EngineLoop.CurrentScene != "Game") throw new InvalidOperationException("no level is running");
+                LevelRunner.Finish(w[1] == "win");
                 break;
             default:
                 return false;

@@ -16,7 +16,8 @@ public static class Scenes
         { "Pool", new[] { "modelPref/House/House", "modelPref/House/House2", "modelPref/House/House3",
             "modelPref/Car/car1", "modelPref/Car/car2", "modelPref/Car/car3",
             "Scenes/Pool/FishSceneStartUI", "Scenes/Pool/GameCamera" } },
-        { "Game", new[] { "Scenes/Game/Water", "Scenes/Game/LevelOption" } },
+        // LevelRunner: the player's stand-in for the level runner, which the game lacks.
+        { "Game", new[] { "Scenes/Game/Water", "Scenes/Game/LevelOption", "Scenes/Game/LevelRunner" } },
         { "SxTest", new[] { "Scenes/SxTest/SxTest" } },
     };
 

@@ -166,15 +166,19 @@ public class FarmTests
     }
 
     [Theory]
-    [InlineData(LevelPassType.Faild, "Gift2Panel")]
-    [InlineData(LevelPassType.Success, "PLPanel")]
-    public void BackFromALevelOffersAGiftOrTheRating(LevelPassType result, string panel)
+    [InlineData(false, "Gift2Panel")]
+    [InlineData(true, "PLPanel")]
+    public void BackFromALevelOffersAGiftOrTheRating(bool win, string panel)
     {
         World.Reset();
         Taught();
-        Singleton<PlayerInfoSystem>.GetInstance().LevelType = result;
         World.Farm();
-        Assert.NotNull(GameObject.Find(panel));
+        GRoot.inst.Click("FishMainPanel/yc_button_00");
+        World.RunUntil(() => EngineLoop.CurrentScene == "Game", 2);
+        LevelRunner.Finish(win);
+        World.RunUntil(() => GameObject.Find(panel) != null, 5);
+        Assert.Equal("Pool", EngineLoop.CurrentScene);
+        Assert.Empty(EngineLoop.Errors);
     }
 
     [Fact]

@@ -25,7 +25,7 @@ public class LevelActorTests
     }
 
     [Fact]
-    public void WaterScrollsUnlessPausedAndTheCoinRoleLeavesAfterFifteenSeconds()
+    public void WaterScrollsUnlessPausedAndTheLevelsCoinRoleRunsAheadOfTheHeroAndLeavesAfterFifteenSeconds()
     {
         World.Reset();
         EngineLoop.sceneBuilder = Scenes.Build;
@@ -39,18 +39,19 @@ public class LevelActorTests
         Assert.Equal(z, water.position.z);
         Global.Instance.IsGamePause = false;
 
-        var runner = new GameObject("runner");
-        RoleCoinAI coinRole = new GameObject("coinRole").AddComponent<RoleCoinAI>();
-        coinRole.transform.position = new Vector3(0, 0, 10);
-        coinRole.setRoleData(runner.transform, 1, null, default(TalvenorPackType));
+        // The level's hero runs with the water; the coin role ahead of it drops coins every 0.2 s,
+        // the two props in turn.
+        Transform hero = GameObject.Find("hero_01(Clone)").transform;
+        GameObject coinRole = GameObject.Find("coinRole");
         EngineLoop.Run(0.5f);
-        // Coins drop every 0.2 s, the two props in turn.
+        Assert.Equal(water.position.z, hero.position.z, 3);
+        Assert.True(coinRole.transform.position.z - hero.position.z > 6);
         Assert.NotNull(GameObject.Find("prop_1_1(Clone)"));
         Assert.NotNull(GameObject.Find("prop_2_1(Clone)"));
-        float start = Time.time;
-        World.RunUntil(() => !coinRole.gameObject.activeSelf, 20);
-        Assert.True(Time.time - start >= 14.5f);
-        Assert.True(coinRole.transform.position.z - runner.transform.position.z > 26);
+        World.RunUntil(() => !coinRole.activeSelf, 20);
+        // 15 s of unpaused play, the paused second, then the sprint to 26 units ahead.
+        Assert.True(Time.time >= 16);
+        Assert.True(coinRole.transform.position.z - hero.position.z > 26);
         Assert.Single(Analytics.Events, e => e.name == "onOpenTalvenorPack");
     }
 

@@ -51,9 +51,11 @@ public class MapTests
     }
 
     [Fact]
-    public void LevelInfoShowsMissionsAndStarsAndStartsTheLevel()
+    public void LevelInfoShowsMissionsAndStarsAndStartsTheLevelWhoseEndReopensTheMap()
     {
         World.Reset();
+        EngineLoop.sceneBuilder = Scenes.Build;
+        PanelManager.GetInstance().LogoIsShow = true;
         Pass("501001", 2);
         BasePanelManager.CreatePanel<MapPanel>("MapPanel");
         GRoot.inst.Click("FishPropPanel/btn_close");
@@ -70,6 +72,10 @@ public class MapTests
         Assert.Equal(Global.GameModelType.GAME_ADVENTURE, Global.Instance.currentGameModelType);
         Assert.Equal("501001", Global.Instance.currentLevelId);
         Assert.True(PanelManager.GetInstance().GoToMap);
+
+        LevelRunner.Finish(false);
+        World.RunUntil(() => GameObject.Find("MapPanel") != null, 1);
+        Assert.Equal("Main", EngineLoop.CurrentScene);
         Assert.Empty(EngineLoop.Errors);
     }
 }
