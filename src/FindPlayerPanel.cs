@@ -2,7 +2,8 @@ using Talvenor.Z_VS;
 
 /// <summary>
 /// The opponent search of a ranked match, showing the player's role and boat: the trial ones
-/// while a trial is chosen. A tap after the search animation closes it.
+/// while a trial is chosen. A tap after the search animation closes it and starts the ranked run,
+/// whose result NewRankPanel shows once back in the hub.
 /// </summary>
 public class FindPlayerPanel : BasePanelManager
 {
@@ -38,5 +39,9 @@ public class FindPlayerPanel : BasePanelManager
         m_role.Dispose();
         m_motor.Dispose();
         OnClosePanel();
+        // The ranked screen closes as the panels do when a map level starts (MapInfoPanel).
+        Singleton<PanelManager>.GetInstance().CloseAllPanel();
+        Singleton<PanelManager>.GetInstance().ShowResult = false;
+        Tools.roleGoinLevel(GameModelType.GameModelType_Endless, string.Empty);
     }
 }

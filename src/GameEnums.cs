@@ -46,8 +46,8 @@ public enum SwimTaskType { NoFinish, Finish, HaveGet }
 /// <summary>NewPoolPanel's opening animation: t1 or t2.</summary>
 public enum AniType { one, two }
 
-/// <summary>The mode Tools.roleGoinLevel starts; Global.GameModelType is a different enum.</summary>
-public enum GameModelType { GameModelType_Level, GameModelType_Adventure }
+/// <summary>The mode Tools.roleGoinLevel starts; Global.GameModelType is a different enum, in the same order.</summary>
+public enum GameModelType { GameModelType_Level, GameModelType_Adventure, GameModelType_Endless }
 
 /// <summary>Sound ids of effects, played with AudioManager.Play.</summary>
 public enum EffectListType { DuanWeiShengJi = 311, DuanWeiSJStar = 312, ChooseOrWinOrBtnClick = 313 }

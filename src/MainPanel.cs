@@ -4,7 +4,8 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The hub: the map cards (card 0 the fish farm, card 1 the adventure map), the ranked screen and the
-/// chests. It reopens the map when the player left for a map level.
+/// chests. It reopens the map when the player left for a map level, and the ranked screen, which shows
+/// the result, after a ranked run.
 /// </summary>
 public class MainPanel : BasePanelManager
 {
@@ -39,6 +40,10 @@ public class MainPanel : BasePanelManager
         if (manager.GoToMap)
         {
             OnMapClick();
+        }
+        else if (Global.Instance.currentGameModelType == Global.GameModelType.GAME_ENDLESS && !manager.ShowResult)
+        {
+            OnRankClick();
         }
     }
 

@@ -21,8 +21,7 @@ public static class Tools
     /// <summary>Records the mode and level in Global, then loads the level scene.</summary>
     public static void roleGoinLevel(GameModelType mode, string levelId, bool a = false, int b = 0)
     {
-        Global.Instance.currentGameModelType = mode == GameModelType.GameModelType_Level
-            ? Global.GameModelType.GAME_LEVEL : Global.GameModelType.GAME_ADVENTURE;
+        Global.Instance.currentGameModelType = (Global.GameModelType)mode;
         Global.Instance.currentLevelId = levelId;
         SceneManager.LoadScene("Game");
     }

@@ -12,13 +12,29 @@ public class RankTests
         return GRoot.inst.Find(path).asCom.GetController("c1").selectedIndex;
     }
 
-    /// <summary>Opens the ranked screen as a finished endless run leaves the game.</summary>
+    /// <summary>Opens the ranked screen from the hub and taps go, which opens the opponent search.</summary>
+    private static void Go()
+    {
+        EngineLoop.sceneBuilder = Scenes.Build;
+        PanelManager.GetInstance().LogoIsShow = true;
+        EngineLoop.LoadScene("Main");
+        EngineLoop.Frame(EngineLoop.FrameStep);
+        GRoot.inst.Click("MainPanel/btn_rank");
+        EngineLoop.Run(1);
+        GRoot.inst.Click(Rank + "phb_button_01");
+    }
+
+    /// <summary>
+    /// A tap on the search starts the ranked run; the level ends it, and back in the hub the ranked
+    /// screen shows its result, which is tapped away.
+    /// </summary>
     private static void EndRun(bool win)
     {
-        Global.Instance.currentGameModelType = Global.GameModelType.GAME_ENDLESS;
-        Global.Instance.getEndlessOverScore = win;
-        PanelManager.GetInstance().ShowResult = false;
-        BasePanelManager.CreatePanel<NewRankPanel>("NewRankPanel");
+        EngineLoop.Run(1);
+        GRoot.inst.Click("FindPlayerPanel");
+        EngineLoop.Frame(EngineLoop.FrameStep);
+        Assert.Equal("Game", EngineLoop.CurrentScene);
+        LevelRunner.Finish(win);
         EngineLoop.Run(1);
         Assert.Equal(win ? "胜利" : "失败", GRoot.inst.Find("NewResultPanel/Main_Title_01").text);
         GRoot.inst.Click("NewResultPanel");
@@ -67,6 +83,7 @@ public class RankTests
         DanSystem.GetInstance().ClearDan();
         for (int i = 0; i < 3; i++) DanSystem.GetInstance().StarNum(true);
         PlayerInfoSystem.GetInstance().PlayTime = 2;
+        Go();
         EndRun(true);
         World.RunUntil(() => GameObject.Find("RankTeachPanel") != null, 5);
         Assert.Equal(4, DanSystem.GetInstance().GetStarNum());
@@ -88,20 +105,40 @@ public class RankTests
     public void ALostRunDropsTheTierAndWithNoStarsLeftOffersTheThreeGifts()
     {
         World.Reset();
+        // With the ranked tutorial done the screen's buttons stay bound after a loss.
+        TeachSystem.GetInstance().RankTeach();
         DanSystem.GetInstance().ClearDan();
         for (int i = 0; i < 4; i++) DanSystem.GetInstance().StarNum(true);
+        Go();
         EndRun(false);
         EngineLoop.Run(3);
         Assert.Contains("青铜", GRoot.inst.Find(Rank + "font_01").text);
         Assert.Equal(1, Page(Rank + "n34/phb_stars_03"));
         Assert.True(GRoot.inst.Find(Rank + "phb_button_01").visible);
 
-        GRoot.inst.Click(Rank + "phb_button_04");
-        EngineLoop.Run(1);
         for (int i = 0; i < 3; i++) DanSystem.GetInstance().StarNum(false);
+        GRoot.inst.Click(Rank + "phb_button_01");
         EndRun(false);
         Assert.Equal(0, DanSystem.GetInstance().GetStarNum());
         Assert.Equal("现价：6元", GRoot.inst.Find("NewThreeGiftPanel/gifts/#0/font_xianjia").text);
+        Assert.Empty(EngineLoop.Errors);
+    }
+
+    [Fact]
+    public void TheRankedRunClosesTheRankedScreenSoAMapLevelCanStartAfterIt()
+    {
+        World.Reset();
+        TeachSystem.GetInstance().RankTeach();
+        Go();
+        EndRun(false);
+        GRoot.inst.Click("NewThreeGiftPanel/btn_close");
+        GRoot.inst.Click(Rank + "phb_button_04");
+        EngineLoop.Run(1);
+        GRoot.inst.Click("MainPanel/map_1");
+        GRoot.inst.Click("MapPanel/list_gk/#0/renzhe_gk_dian_01");
+        GRoot.inst.Click("MapInfoPanel/face/renzhe_button_start");
+        EngineLoop.Frame(EngineLoop.FrameStep);
+        Assert.Equal("Game", EngineLoop.CurrentScene);
         Assert.Empty(EngineLoop.Errors);
     }
 
@@ -111,17 +148,10 @@ public class RankTests
         World.Reset();
         DanSystem.GetInstance().ClearDan();
         PlayerInfoSystem.GetInstance().PlayTime = 2;
-        BasePanelManager.CreatePanel<NewRankPanel>("NewRankPanel");
-        EngineLoop.Run(1);
+        Go();
         Assert.Equal(1, Page(Rank + "phb_button_01"));
-        GRoot.inst.Click(Rank + "phb_button_01");
         Assert.NotNull(GameObject.Find("hero_01_1(Clone)"));
         Assert.NotNull(GameObject.Find("boat_802002(Clone)"));
-        EngineLoop.Run(1);
-        GRoot.inst.Click("FindPlayerPanel");
-        GRoot.inst.Click(Rank + "phb_button_04");
-        EngineLoop.Run(1);
-
         EndRun(true);
         Assert.NotNull(GameObject.Find("TryGiftPanel"));
         Assert.Equal(0, PlayerInfoSystem.GetInstance().TryRoleId);
