@@ -19,6 +19,12 @@ public class TeachSystem : Singleton<TeachSystem>
         return ReadXml.Instance.m_teachPlot[id];
     }
 
+    public void FirstGame()
+    {
+        m_data.m_firstGame = true;
+        Save();
+    }
+
     public void BoxTeach()
     {
         m_data.m_box = true;

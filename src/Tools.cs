@@ -18,11 +18,12 @@ public static class Tools
         PlayerPrefs.SetString(HuoDongKey, (time.GetTime() + time.GetRefreshTime()).ToString());
     }
 
-    /// <summary>Records the mode and level in Global, then loads the level scene.</summary>
+    /// <summary>Records the mode and level in Global and that a game was played, then loads the level scene.</summary>
     public static void roleGoinLevel(GameModelType mode, string levelId, bool a = false, int b = 0)
     {
         Global.Instance.currentGameModelType = (Global.GameModelType)mode;
         Global.Instance.currentLevelId = levelId;
+        Singleton<TeachSystem>.GetInstance().FirstGame();
         SceneManager.LoadScene("Game");
     }
 }

@@ -125,6 +125,19 @@ public class RankTests
     }
 
     [Fact]
+    public void AfterAPlayedRunTheRankedScreenHandsTheWaitingChestTutorialToTheHub()
+    {
+        World.Reset();
+        TeachSystem.GetInstance().RankTeach();
+        Go();
+        EndRun(true);
+        World.RunUntil(() => GameObject.Find("BoxPanel") != null, 5);
+        EngineLoop.Frame(EngineLoop.FrameStep);
+        Assert.Null(GameObject.Find("NewRankPanel"));
+        Assert.Empty(EngineLoop.Errors);
+    }
+
+    [Fact]
     public void TheRankedRunClosesTheRankedScreenSoAMapLevelCanStartAfterIt()
     {
         World.Reset();
