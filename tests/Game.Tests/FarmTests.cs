@@ -108,6 +108,9 @@ public class FarmTests
         Singleton<PlayerInfoSystem>.GetInstance().HammerNum = 1;
         World.Farm();
         Assert.Equal(0, Page("FishMainPanel/con_levelUp/#0"));
+        foreach (string build in new[] { "yc_newbutton_04", "yc_cover_button_01" })
+            Assert.Throws<System.InvalidOperationException>(() => GRoot.inst.Click("FishMainPanel/con_levelUp/#0/" + build));
+        Assert.Equal(1, Singleton<PlayerInfoSystem>.GetInstance().HammerNum);
         GRoot.inst.Click("FishMainPanel/con_levelUp/#0/yc_newbutton_03");
         World.RunUntil(() => GameObject.Find("Gift2Panel") != null, 3);
     }
