@@ -79,16 +79,19 @@ public class FarmPanelTests : System.IDisposable
     }
 
     [Theory]
-    [InlineData(901002, 1, 1000, "n16", "PromptPanel", "没有鱼")]
-    [InlineData(901001, 3, 1000, "n16", "PromptPanel", "满级了")]
-    [InlineData(901001, 1, 50, "n17", "PromptPanel", "货币不足")]
-    [InlineData(901001, 1, 1000, "n17", "GiftPanel", null)]
-    public void UpgradeCardsRefuseWhatCannotBeDone(int fishId, int lv, int gold, string button, string panel, string text)
+    [InlineData(901002, 1, 1000, 10, "n16", "PromptPanel", "没有鱼")]
+    [InlineData(901001, 3, 1000, 10, "n16", "PromptPanel", "满级了")]
+    [InlineData(901001, 1, 50, 10, "n17", "PromptPanel", "货币不足")]
+    [InlineData(901001, 1, 1000, 0, "n17", "GiftPanel", null)]
+    public void UpgradeCardsRefuseWhatCannotBeDone(int fishId, int lv, int gold, int food, string button, string panel, string text)
     {
         Farm(901001);
         Singleton<FishSystem>.GetInstance().GetFishData(901001).m_lv = lv;
         Singleton<ItemSystem>.GetInstance().GoldCount = gold;
+        Singleton<ItemSystem>.GetInstance().GetItemData(103).m_haveNum = food;
         GRoot.inst.Click("FishMainPanel/yc_yangzhi");
+        // The card shows only the button its page allows.
+        Assert.Throws<System.InvalidOperationException>(() => GRoot.inst.Click("NewFishUpPanel/con_up/" + fishId + "/" + (button == "n16" ? "n17" : "n16")));
         GRoot.inst.Click("NewFishUpPanel/con_up/" + fishId + "/" + button);
         Assert.NotNull(GameObject.Find(panel));
         if (text != null) Assert.Contains(text, GRoot.inst.Dump());
