@@ -11,6 +11,9 @@ public class FishSystem : Singleton<FishSystem>
 
     private List<FishTimeData> m_time = SystemTools.SystemTools.Load("FishTimeData", new List<FishTimeData>());
 
+    /// <summary>The screen showing each fish's full cycle (the farm's drops or the tank's bubble) until a tap collects it.</summary>
+    private Dictionary<int, UnityEngine.Object> m_shown = new Dictionary<int, UnityEngine.Object>();
+
     public bool GetHaveFish()
     {
         return m_fish.Exists(f => f.m_have);
@@ -55,8 +58,20 @@ public class FishSystem : Singleton<FishSystem>
         return (int)System.Math.Min(100, GetFishTime(fishId) * 100 / (GetLevelUpInfo(fishId).output_count * 3600));
     }
 
-    /// <summary>The cycle's output (FISH_OUTPUT_NUM per level of each output item); a new cycle begins.</summary>
-    public List<itemInfo> GetFishProp(int fishId)
+    /// <summary>
+    /// Whether the screen may show the fish's full cycle: once, while no other screen that still
+    /// exists shows it.
+    /// </summary>
+    public bool ShowFishProp(int fishId, UnityEngine.Object screen)
+    {
+        if (GetPregess(fishId) < 100 || (m_shown.TryGetValue(fishId, out UnityEngine.Object shown) && shown != null))
+            return false;
+        m_shown[fishId] = screen;
+        return true;
+    }
+
+    /// <summary>The cycle's output (FISH_OUTPUT_NUM per level of each output item); a new cycle begins unless newCycle is false.</summary>
+    public List<itemInfo> GetFishProp(int fishId, bool newCycle = true)
     {
         List<itemInfo> props = new List<itemInfo>();
         string num = (GameDefine.FISH_OUTPUT_NUM * GetFishData(fishId).m_lv).ToString();
@@ -64,13 +79,15 @@ public class FishSystem : Singleton<FishSystem>
         {
             props.Add(new itemInfo(item, num));
         }
-        SetTimeData(fishId);
+        if (newCycle)
+            SetTimeData(fishId);
         return props;
     }
 
     /// <summary>Begins a new output cycle now.</summary>
     public void SetTimeData(int fishId)
     {
+        m_shown.Remove(fishId);
         long now = GameTimeSystem.GetInstance().GetTime();
         SystemTools.SystemTools.FindOrAdd(m_time, t => t.m_fishId == fishId, () => new FishTimeData(now, fishId)).m_startTime = now;
         SystemTools.SystemTools.Save("FishTimeData", m_time);

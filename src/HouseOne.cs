@@ -128,7 +128,7 @@ public abstract class PoolHouse : MonoBehaviour
     /// <summary>
     /// Once the water shows, the owned fish of this pool (every third of the fish table, from
     /// this pool's index) swim in it with a production clock. A fish whose production is full
-    /// drops its items, which begins its next cycle.
+    /// drops its items once; their tap begins its next cycle.
     /// </summary>
     private void UpdateFish()
     {
@@ -149,9 +149,9 @@ public abstract class PoolHouse : MonoBehaviour
                 obj.AddComponent<FishPoolAction>().SetPoolType(Type);
                 panel.AddFishClock(obj, id);
             }
-            if (fish.GetPregess(id) >= 100)
+            if (fish.ShowFishProp(id, panel))
             {
-                panel.AddFishProp(fish.GetFishProp(id), Type, id);
+                panel.AddFishProp(fish.GetFishProp(id, false), Type, id);
             }
         }
     }

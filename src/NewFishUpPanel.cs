@@ -75,13 +75,16 @@ public class NewFishUpPanel : BasePanelManager
     }
 
     /// <summary>
-    /// A full bar turns into a bubble; taking the bubble's items starts a new bar.
+    /// A full bar turns into a bubble, unless the farm shows that cycle as drops; taking the
+    /// bubble's items starts a new bar.
     /// </summary>
     private void AddPrice(int fishId, GameObject fish)
     {
         ItemFishPriceExt price = (ItemFishPriceExt)UIPackage.CreateObject("FishBox", "yg_price");
         price.SetItemInfo(fishId, fish, () =>
         {
+            if (!Singleton<FishSystem>.GetInstance().ShowFishProp(fishId, this))
+                return;
             price.Dispose();
             ItemFishPropExt prop = (ItemFishPropExt)UIPackage.CreateObject("FishBox", "yg_bx");
             prop.SetItemInfo(fishId, fish, () =>

@@ -244,6 +244,27 @@ public class FarmTests
     }
 
     [Fact]
+    public void AFullCycleIsShownOnceAndPaidOnceByTheTankOrThePool()
+    {
+        World.Reset();
+        Taught();
+        Built(1, 1);
+        Singleton<FishSystem>.GetInstance().GetFishData(901001).m_have = true;
+        World.Farm();
+        GRoot.inst.Click("FishMainPanel/yc_yangzhi");
+        World.RunUntil(() => GRoot.inst.Find("NewFishUpPanel/con_price/#0") is ItemFishPropExt, 40);
+        EngineLoop.Run(2);
+        Assert.Null(GRoot.inst.Find("FishMainPanel/con_fishProp/#0"));
+        GRoot.inst.Click("NewFishUpPanel/con_price/#0");
+        Assert.Equal(GameDefine.FISH_OUTPUT_NUM, Singleton<ItemSystem>.GetInstance().GoldCount);
+        GRoot.inst.Click("FishPropPanel/btn_close");
+        GRoot.inst.Click("NewFishUpPanel/btn_close");
+        // Three cycles pass untapped: one batch of the fish's two items waits.
+        EngineLoop.Run(3 * 36);
+        Assert.Equal(2, GRoot.inst.Find("FishMainPanel/con_fishProp").asCom.numChildren);
+    }
+
+    [Fact]
     public void DragPansAndPinchZoomsTheCameraWithinItsBounds()
     {
         World.Reset();
