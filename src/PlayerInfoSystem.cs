@@ -166,7 +166,7 @@ public class PlayerInfoSystem : Singleton<PlayerInfoSystem>
     /// <summary>Forgets the saved spot of a diamond that was collected.</summary>
     public void RemoveDiamond(Vector3 pos)
     {
-        m_data.m_diamondPos.RemoveAll(d => d.m_x == pos.x && d.m_y == pos.y && d.m_z == pos.z);
+        m_data.m_diamondPos.Remove(m_data.m_diamondPos.Find(d => d.m_x == pos.x && d.m_y == pos.y && d.m_z == pos.z));
         Save();
     }
 

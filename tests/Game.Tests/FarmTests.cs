@@ -225,6 +225,19 @@ public class FarmTests
     }
 
     [Fact]
+    public void ATappedDiamondLeavesTheOtherSavedAtTheSamePoint()
+    {
+        World.Reset();
+        Taught();
+        PlayerInfoSystem player = Singleton<PlayerInfoSystem>.GetInstance();
+        player.AddDiamond(new Vector3(-95, 0, 3));
+        player.AddDiamond(new Vector3(-95, 0, 3));
+        World.Farm();
+        GRoot.inst.Click("FishMainPanel/con_visitRoleProp/#0");
+        Assert.Single(player.GetAllDiamond());
+    }
+
+    [Fact]
     public void PoolFishSwimAndDropWhatTheyProduce()
     {
         World.Reset();
