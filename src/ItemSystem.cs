@@ -3,7 +3,7 @@ using FairyGUI;
 
 /// <summary>
 /// Item counts (ItemData), gold (102) and diamonds (101) among them. Saved on every change; gold
-/// and diamond changes call their listeners.
+/// and diamond changes call their listeners, and a new listener is called at once for the count now.
 /// </summary>
 public class ItemSystem : Singleton<ItemSystem>
 {
@@ -40,6 +40,7 @@ public class ItemSystem : Singleton<ItemSystem>
     public void AddGoldCountEvent(SystemTools.VoidCallBack call)
     {
         m_goldEvent += call;
+        call();
     }
 
     public void RemoveGoldCountEvent(SystemTools.VoidCallBack call)
@@ -50,6 +51,7 @@ public class ItemSystem : Singleton<ItemSystem>
     public void AddDiamondCountEvent(SystemTools.VoidCallBack call)
     {
         m_diamondEvent += call;
+        call();
     }
 
     public void RemoveDiamondCountEvent(SystemTools.VoidCallBack call)

@@ -64,6 +64,21 @@ public class ChestTests
     }
 
     [Fact]
+    public void ChestAndMapScreensShowTheCountsAsTheyOpen()
+    {
+        World.Reset();
+        TeachSystem.GetInstance().BoxTeach();
+        ItemSystem.GetInstance().GoldCount = 1000;
+        ItemSystem.GetInstance().DiamondCount = 5;
+        BasePanelManager.CreatePanel<BoxPanel>("BoxPanel");
+        BasePanelManager.CreatePanel<MapPanel>("MapPanel");
+        Assert.Equal("1000", GRoot.inst.Find("BoxPanel/Chest_02/Chest_Title_01_02/currency_05").text);
+        Assert.Equal("5", GRoot.inst.Find("BoxPanel/Chest_02/Chest_Title_01_02/currency_06").text);
+        Assert.Equal("1000", GRoot.inst.Find("MapPanel/renzhe_up/gold").text);
+        Assert.Equal("5", GRoot.inst.Find("MapPanel/renzhe_up/diamond").text);
+    }
+
+    [Fact]
     public void ChestTutorialWaitsForTheChestThenStepsOnAndIsDoneForGood()
     {
         World.Reset();

@@ -56,7 +56,8 @@ public class ItemSystemTests
         items.PlusItem(GameDefine.GOLD_ID, 30);
         items.PlusItem(GameDefine.DIAMOND_ID, 5);
         items.PlusItem(103, 2);
-        Assert.Equal((30, 5, 1, 1), (items.GoldCount, items.DiamondCount, gold, diamond));
+        // Each listener is called once as it is added and once for its change.
+        Assert.Equal((30, 5, 2, 2), (items.GoldCount, items.DiamondCount, gold, diamond));
         Assert.Equal(2, items.GetItemData(103).m_haveNum);
         Assert.Equal(0, items.GetItemData(999).m_haveNum);
         Assert.Equal("zuanshi", items.GetItemInfo(101).item_icon);
