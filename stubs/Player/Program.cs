@@ -10,6 +10,7 @@
 //   gui LABEL        press an OnGUI button
 //   scene NAME       load a scene, as the Unity editor can
 //   quit
+// --offline starts it with a phone that cannot reach the internet.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -28,6 +29,7 @@ public static class Program
             if (args[i] == "--scene") scene = args[++i];
             else if (args[i] == "--prefs") PlayerPrefs.FilePath = args[++i];
         }
+        if (args.Contains("--offline")) Application.internetReachability = NetworkReachability.NotReachable;
         Debug.logger = line => Console.WriteLine("  log: " + line);
         EngineLoop.sceneBuilder = Scenes.Build;
         EngineLoop.LoadScene(scene);

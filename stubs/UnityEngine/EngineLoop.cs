@@ -412,6 +412,7 @@ namespace UnityEngine
             CurrentScene = null;
             s_fixedTime = 0;
             Time.Reset();
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
             Input.Reset();
             GUI.Reset();
             onReset?.Invoke();

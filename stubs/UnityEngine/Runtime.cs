@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: the clock, the screen, input, the immediate-mode GUI and the log.
+// Stand-in for the Unity engine: the clock, the screen, the network's reachability, input, the
+// immediate-mode GUI and the log.
 // Besides Unity's own members, each has what a driver (the player or a test) needs to press a key,
 // put fingers on the screen or press an OnGUI button.
 using System;
@@ -35,6 +36,18 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 720;
         public static int height { get; set; } = 1280;
+    }
+
+    public enum NetworkReachability
+    {
+        NotReachable = 0,
+        ReachableViaLocalAreaNetwork = 2,
+    }
+
+    public sealed class Application
+    {
+        /// <summary>Reachable unless a driver sets it (the player's --offline).</summary>
+        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
     }
 
     public enum KeyCode
