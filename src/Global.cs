@@ -12,10 +12,10 @@ public class Global : SingletonRenvilin<Global>
 
     public int CurrentSceneId { get; set; }
 
-    /// <summary>The stand-in machine is always online.</summary>
+    /// <summary>Whether the phone can reach the internet.</summary>
     public bool GetIsNet
     {
-        get { return true; }
+        get { return UnityEngine.Application.internetReachability != UnityEngine.NetworkReachability.NotReachable; }
     }
 
     /// <summary>Whether the last endless run was won; set when that run ends.</summary>

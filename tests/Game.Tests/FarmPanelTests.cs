@@ -163,6 +163,16 @@ public class FarmPanelTests : System.IDisposable
     }
 
     [Fact]
+    public void OfflineTheActivityCentreButtonShowsTheNetworkPrompt()
+    {
+        Farm();
+        Application.internetReachability = NetworkReachability.NotReachable;
+        GRoot.inst.Click("FishMainPanel/btn_recharge");
+        Assert.Contains("您的网络状况不佳", GRoot.inst.Dump());
+        Assert.Null(GameObject.Find("HuoDongPanel"));
+    }
+
+    [Fact]
     public void ShopSettingsRolesAndBoatsOpenAndCloseGivingBackTheDrag()
     {
         Farm();
