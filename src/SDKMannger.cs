@@ -12,10 +12,10 @@ public class SDKMannger : SingletonRenvilin<SDKMannger>
     /// </summary>
     public static bool IsOpnVideoAD = true;
 
-    /// <summary>Rewarded video ads are on.</summary>
+    /// <summary>Whether rewarded video ads are on: the platform's ads switch.</summary>
     public bool getIsOpenViodeAD()
     {
-        return true;
+        return RewardedVideo.Enabled;
     }
 
     /// <summary>Banner and interstitial ads are on.</summary>
