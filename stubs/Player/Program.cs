@@ -14,6 +14,7 @@
 //   scene NAME       load a scene, as the Unity editor can
 //   finish win|lose  end the running level (LevelRunner, the stand-in for the level runner)
 //   quit
+// --offline starts it with a phone that cannot reach the internet.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -32,6 +33,7 @@ public static class Program
             if (args[i] == "--scene") scene = args[++i];
             else if (args[i] == "--prefs") PlayerPrefs.FilePath = args[++i];
         }
+        if (args.Contains("--offline")) Application.internetReachability = NetworkReachability.NotReachable;
         Debug.logger = line => Console.WriteLine("  log: " + line);
         EngineLoop.sceneBuilder = Scenes.Build;
         EngineLoop.LoadScene(scene);

@@ -108,6 +108,9 @@ public class FarmTests
         Singleton<PlayerInfoSystem>.GetInstance().HammerNum = 1;
         World.Farm();
         Assert.Equal(0, Page("FishMainPanel/con_levelUp/#0"));
+        foreach (string build in new[] { "yc_newbutton_04", "yc_cover_button_01" })
+            Assert.Throws<System.InvalidOperationException>(() => GRoot.inst.Click("FishMainPanel/con_levelUp/#0/" + build));
+        Assert.Equal(1, Singleton<PlayerInfoSystem>.GetInstance().HammerNum);
         GRoot.inst.Click("FishMainPanel/con_levelUp/#0/yc_newbutton_03");
         World.RunUntil(() => GameObject.Find("Gift2Panel") != null, 3);
     }
@@ -226,6 +229,19 @@ public class FarmTests
     }
 
     [Fact]
+    public void ATappedDiamondLeavesTheOtherSavedAtTheSamePoint()
+    {
+        World.Reset();
+        Taught();
+        PlayerInfoSystem player = Singleton<PlayerInfoSystem>.GetInstance();
+        player.AddDiamond(new Vector3(-95, 0, 3));
+        player.AddDiamond(new Vector3(-95, 0, 3));
+        World.Farm();
+        GRoot.inst.Click("FishMainPanel/con_visitRoleProp/#0");
+        Assert.Single(player.GetAllDiamond());
+    }
+
+    [Fact]
     public void PoolFishSwimAndDropWhatTheyProduce()
     {
         World.Reset();
@@ -242,6 +258,27 @@ public class FarmTests
         Assert.Equal(gold + GameDefine.FISH_OUTPUT_NUM, Singleton<ItemSystem>.GetInstance().GoldCount);
         Assert.Equal(0, Singleton<FishSystem>.GetInstance().GetPregess(901001));
         Assert.Empty(EngineLoop.Errors);
+    }
+
+    [Fact]
+    public void AFullCycleIsShownOnceAndPaidOnceByTheTankOrThePool()
+    {
+        World.Reset();
+        Taught();
+        Built(1, 1);
+        Singleton<FishSystem>.GetInstance().GetFishData(901001).m_have = true;
+        World.Farm();
+        GRoot.inst.Click("FishMainPanel/yc_yangzhi");
+        World.RunUntil(() => GRoot.inst.Find("NewFishUpPanel/con_price/#0") is ItemFishPropExt, 40);
+        EngineLoop.Run(2);
+        Assert.Null(GRoot.inst.Find("FishMainPanel/con_fishProp/#0"));
+        GRoot.inst.Click("NewFishUpPanel/con_price/#0");
+        Assert.Equal(GameDefine.FISH_OUTPUT_NUM, Singleton<ItemSystem>.GetInstance().GoldCount);
+        GRoot.inst.Click("FishPropPanel/btn_close");
+        GRoot.inst.Click("NewFishUpPanel/btn_close");
+        // Three cycles pass untapped: one batch of the fish's two items waits.
+        EngineLoop.Run(3 * 36);
+        Assert.Equal(2, GRoot.inst.Find("FishMainPanel/con_fishProp").asCom.numChildren);
     }
 
     [Fact]
