@@ -18,10 +18,10 @@ public class SDKMannger : SingletonRenvilin<SDKMannger>
         return RewardedVideo.Enabled;
     }
 
-    /// <summary>Banner and interstitial ads are on.</summary>
+    /// <summary>Whether banner and interstitial ads are on: the platform's switch for them.</summary>
     public bool getIsOpneForceAD()
     {
-        return true;
+        return Ads.Enabled;
     }
 
     /// <summary>Shows a rewarded video; success runs when it was watched to the end, fail otherwise.</summary>

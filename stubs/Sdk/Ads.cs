@@ -1,5 +1,6 @@
 // Stand-in for the phone platform's banner and interstitial ads: records what is shown and logs
-// each request. EngineLoop.Reset clears it.
+// each request; the switch for these ads is on unless a test turns it off. EngineLoop.Reset
+// restores both.
 using UnityEngine;
 
 namespace Sdk
@@ -12,9 +13,12 @@ namespace Sdk
         /// <summary>How many interstitials were shown.</summary>
         public static int Interstitials { get; private set; }
 
+        /// <summary>The platform's switch for banner and interstitial ads.</summary>
+        public static bool Enabled { get; set; } = true;
+
         static Ads()
         {
-            EngineLoop.onReset += () => { BannerVisible = false; Interstitials = 0; };
+            EngineLoop.onReset += () => { BannerVisible = false; Interstitials = 0; Enabled = true; };
         }
 
         public static void ShowBanner()
