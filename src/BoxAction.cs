@@ -22,6 +22,7 @@ public class BoxAction : MonoBehaviour {
     }
 
 	public void StopOpen(){
+        CancelInvoke("HideKey");
         m_key.gameObject.SetActive(false);
 		m_objAnimator.Stop("open");
 	}

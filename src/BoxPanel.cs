@@ -104,8 +104,11 @@ public class BoxPanel : BasePanelManager
         }
         else
         {
-            // A new RenderImage is made on every refresh; only the latest is kept for disposal on
-            // close.
+            // A new RenderImage is made on every refresh; the one before it is released first.
+            if (m_boxModel != null)
+            {
+                m_boxModel.Dispose();
+            }
             m_boxModel = new RenderImage(m_chest.m_graph_box);
             m_boxModel.LoadBoxModel("box_06");
             SetBoxNum(BoxSystem.GetInstance().GetMissionBox());

@@ -60,6 +60,11 @@ public class ChestTests
         GRoot.inst.Click("BoxPanel/Chest_02/Chest_Title_01_03");
         EngineLoop.Run(1);
         Assert.Null(GameObject.Find("BoxPanel"));
+
+        // Opened again while the free chest cools down, the screen shows its countdown.
+        BasePanelManager.CreatePanel<BoxPanel>("BoxPanel");
+        EngineLoop.Run(1);
+        Assert.Equal(1, GRoot.inst.Find("BoxPanel/Chest_09").asCom.GetController("c1").selectedIndex);
         Assert.Empty(EngineLoop.Errors);
     }
 
