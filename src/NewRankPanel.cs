@@ -567,10 +567,9 @@ public class NewRankPanel : BasePanelManager
         m_rank.m_phb_main_1.m_phb_ban_01.m_c1.selectedIndex = 0;
         if(m_data == null || m_data.m_allData.Count <= 0)
             return;
-        // The last entry is the player's own record; uid == -1 marks a ranked entry here, the
-        // opposite check from NetFaceInfo.
+        // The last entry is the player's own record; uid -1 marks it unranked, as in NetFaceInfo.
         PlayerRankData rankData = m_data.m_allData[m_data.m_allData.Count-1];
-        if (rankData.uid == -1)
+        if (rankData.uid != -1)
         {
             m_rank.m_phb_main_1.m_phb_ban_01.m_Main_Title_02.text = rankData.rank.ToString();
         }

@@ -52,6 +52,8 @@ public class RankTests
         Assert.Equal(10, GRoot.inst.Find(Rank + "list_02").asCom.numChildren);
         Assert.Equal("1", GRoot.inst.Find(Rank + "list_02/#0/Main_Title_02").text);
         Assert.StartsWith("玩家", GRoot.inst.Find(Rank + "list_02/#9/font_01").text);
+        // With no score yet, the local tab shows the player as not ranked.
+        Assert.Equal("未上榜", GRoot.inst.Find(Rank + "phb_ban_01/Main_Title_02").text);
 
         EngineLoop.Run(1);
         GRoot.inst.Click(Rank + "n32");

@@ -10,8 +10,8 @@ public class ViewTests
 {
     /// <summary>
     /// Every panel's root view, from the PackageDat the panel itself gives, is created as the class
-    /// its package's binder registers, with every view field that class looks up present, down
-    /// through the nested view classes.
+    /// its package's binder registers, with every view field that class looks up present and each
+    /// on a child of its own, down through the nested view classes.
     /// </summary>
     [Fact]
     public void EveryPanelsViewIsBuiltAsItsBoundClassWithAllItsFields()
@@ -35,11 +35,13 @@ public class ViewTests
 
     private static void CheckFields(object view, string path)
     {
+        var held = new System.Collections.Generic.HashSet<object>();
         foreach (FieldInfo f in view.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
         {
             if (!f.Name.StartsWith("m_")) continue;
             object value = f.GetValue(view);
             Assert.True(value != null, path + "." + f.Name + " is missing from the view");
+            Assert.True(held.Add(value), path + "." + f.Name + " holds the child of another field");
             if (value is GComponent && value.GetType().Namespace != null && value.GetType().Namespace.StartsWith("Talvenor"))
                 CheckFields(value, path + "." + f.Name);
         }

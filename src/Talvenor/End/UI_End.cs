@@ -60,9 +60,8 @@ namespace Talvenor.End
             m_Main_Title = (UI_Main_Title)GetChild("Main_Title");
             m_Main_05 = (GImage)GetChild("Main_05");
             m_Text_02 = (GTextField)GetChild("Text_02");
-            // Looks up the same name as m_Main_01, so GetChild returns the first child of that
-            // name and both fields hold the same object.
-            m_Main_01_2 = (GImage)GetChild("Main_01");
+            // The second child named Main_01, so it is taken by its index.
+            m_Main_01_2 = (GImage)GetChildAt(5);
             m_Task_01 = (GImage)GetChild("Task_01");
             m_Text_03 = (GTextField)GetChild("Text_03");
             m_Task_02 = (GImage)GetChild("Task_02");
@@ -81,8 +80,8 @@ namespace Talvenor.End
             m_n39 = (GImage)GetChild("n39");
             m_n41 = (GImage)GetChild("n41");
             m_n42 = (GTextField)GetChild("n42");
-            // Same name as m_Text_08, so both fields refer to the first child named Text_08.
-            m_Text_08_2 = (GTextField)GetChild("Text_08");
+            // The second child named Text_08, so it is taken by its index.
+            m_Text_08_2 = (GTextField)GetChildAt(24);
             m_currency_01 = (GButton)GetChild("currency_01");
         }
     }

@@ -53,10 +53,9 @@ namespace Talvenor.Z_VS
             m_phb_ban_00 = (GComponent)GetChild("phb_ban_00");
             // Text fields cast to GTextField; a layout item of another type makes the cast throw.
             m_Main_Title_01 = (GTextField)GetChild("Main_Title_01");
-            // By name lookup, this resolves to the same child as m_vs_ban_01, and the next line
-            // does likewise for m_phb_ban_01.
-            m_vs_ban_01_2 = (GImage)GetChild("vs_ban_01");
-            m_phb_ban_01_2 = (GImage)GetChild("phb_ban_01");
+            // The second children named vs_ban_01 and phb_ban_01, so they are taken by their index.
+            m_vs_ban_01_2 = (GImage)GetChildAt(10);
+            m_phb_ban_01_2 = (GImage)GetChildAt(11);
             m_phb_ban_08 = (GComponent)GetChild("phb_ban_08");
             m_Main_Title_02 = (GTextField)GetChild("Main_Title_02");
             m_n15 = (GImage)GetChild("n15");

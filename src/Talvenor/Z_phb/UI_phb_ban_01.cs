@@ -64,8 +64,8 @@ namespace Talvenor.Z_phb
             m_zzq_01 = (GLoader)GetChild("zzq_01");
             m_zzq_02 = (GLoader)GetChild("zzq_02");
             m_font_03 = (GTextField)GetChild("font_03");
-            // The name lookup returns the same child as m_font_03.
-            m_font_03_2 = (GTextField)GetChild("font_03");
+            // The second child named font_03, so it is taken by its index.
+            m_font_03_2 = (GTextField)GetChildAt(17);
             // The layout child "phb_ban_00" must be an instance of UI_phb_ban_00_1, and that type
             // must be registered, for this cast to succeed.
             m_phb_ban_00 = (UI_phb_ban_00_1)GetChild("phb_ban_00");
