@@ -54,7 +54,7 @@ public class ItemMapExt : UI_Map
 
 	public void SetLock()
 	{
-		// Both branches clear the gray, so locked and unlocked maps look the same.
+		// GetMapLock is true for an unlocked map; a locked one is greyed.
 		if (Singleton<LevelSystem>.GetInstance().GetMapLock(this.m_mapIndex))
 		{
 			(base.GetChild("n6").asImage as GObject).grayed = false;
@@ -62,8 +62,8 @@ public class ItemMapExt : UI_Map
 		}
 		else
 		{
-			(base.GetChild("n6").asImage as GObject).grayed = false;
-			(base.GetChild("map_05").asImage as GObject).grayed = false;
+			(base.GetChild("n6").asImage as GObject).grayed = true;
+			(base.GetChild("map_05").asImage as GObject).grayed = true;
 		}
 	}
 

@@ -177,6 +177,8 @@ public class MapPanel : BasePanelManager
 
     private void ClosePanel()
     {
+        Singleton<ItemSystem>.GetInstance().RemoveDiamondCountEvent(UpdateDiamondCount);
+        Singleton<ItemSystem>.GetInstance().RemoveGoldCountEvent(UpdateGoldCount);
         OnClosePanel();
         // The callback also runs when the PanelManager closes the panel through its own close
         // callback.

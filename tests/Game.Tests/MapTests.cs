@@ -42,9 +42,13 @@ public class MapTests
         GRoot.inst.Click(Point + "03");
         Assert.NotNull(GameObject.Find("MapInfoPanel"));
         GRoot.inst.Click("MapInfoPanel/face/button_close");
+        GObject gold = GRoot.inst.Find("MapPanel/renzhe_up/gold");
         GRoot.inst.Click("MapPanel/button_close");
         EngineLoop.Frame(EngineLoop.FrameStep);
         Assert.Null(GameObject.Find("MapPanel"));
+        // The closed map no longer follows the gold.
+        ItemSystem.GetInstance().GoldCount = 7;
+        Assert.Equal("400", gold.text);
         Assert.Null(GameObject.Find("MapInfoPanel"));
         Assert.False(PanelManager.GetInstance().GoToMap);
         Assert.Empty(EngineLoop.Errors);
