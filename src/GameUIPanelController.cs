@@ -31,7 +31,7 @@ public class GameUIPanelController : SingletonRenvilin<GameUIPanelController> {
     public  BasePanelManager PopPanel() {
         BasePanelManager panel = null;
         if ( m_uiPanelStack.Count == 0 )
-            panel = m_uiPanelStack.Peek();
+            return null;
         else
             panel = m_uiPanelStack.Pop();
         return panel;

@@ -101,6 +101,7 @@ public class StartTests
         EngineLoop.Run(1);
         Assert.False(Open("MapPanel"));
         Assert.Equal(0, panels.GetOrder());
+        Assert.Null(panels.PopPanel());
         Assert.Empty(EngineLoop.Errors);
     }
 }
