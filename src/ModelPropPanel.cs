@@ -43,7 +43,7 @@ public class ModelPropPanel : BasePanelManager
     private void PlayRoleAction()
     {
         if (m_isRole)
-            m_model.GetComponent<RoleAction>().PlayHi();
+            m_model.GetComponentInChildren<RoleAction>().PlayHi();
     }
 
     /// <summary>
@@ -88,6 +88,7 @@ public class ModelPropPanel : BasePanelManager
             m_isRole = false;
             // An id that is neither role nor boat closes the panel at once, and m_closeCallBack is
             // not run.
+            m_renderModel.Dispose();
             OnClosePanel();
         }
     }

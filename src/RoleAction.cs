@@ -151,6 +151,7 @@ public class RoleAction : MonoBehaviour
 			ev.functionName = "PlayStayState";
 			ani.GetClip (m_allAction [2]).AddEvent (ev);
 
+			CancelInvoke ("playSpecial");
 			InvokeRepeating ("playSpecial", 4.0f + ani.GetClip (m_allAction [2]).length, m_time);
         }
     }

@@ -404,6 +404,10 @@ public class ToolsRoleAction: MonoBehaviour
 	/// </summary>
 	void playJumpSound ()
 	{
+		// A role without a row in the role table has no jump sound.
+		if (_roledata == null) {
+			return;
+		}
 		// jump_sound is a ";" list of sound ids and one is chosen at random. Split always returns
 		// at least one element.
 		string sound = _roledata.jump_sound;

@@ -69,5 +69,10 @@ public class LevelActorTests
         Assert.True(smile.gameObject.activeSelf && !head.gameObject.activeSelf);
         EngineLoop.Run(0.6f);
         Assert.True(head.gameObject.activeSelf && !smile.gameObject.activeSelf);
+
+        // A role the table does not hold jumps without a sound.
+        ReadXml.Instance.m_Role.Remove(701001);
+        role = (GameObject)Object.Instantiate(Resources.Load<GameObject>("modelPref/GameRole/hero_01"));
+        Assert.NotNull(role.GetComponent<ToolsRoleAction>().Play("Jump1"));
     }
 }
