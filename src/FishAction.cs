@@ -66,6 +66,7 @@ public class FishAction : MonoBehaviour {
         if(m_moveFish != null) {
             m_moveFish.Kill(false);
         }
+        CancelInvoke("FishMoveFinish");
         //停止移动旋转
         Vector3 oppos = transform.localPosition;
         // A z of 160 is the nearest end of the fish's depth range.
@@ -78,6 +79,8 @@ public class FishAction : MonoBehaviour {
     private void LevelUpCall() {
         Animation anim = transform.GetComponentInChildren<Animation>();
         anim.Play("Idle1");
+        // Swimming stopped for the level-up resumes with the next action.
+        m_move = false;
         if(m_showTextCall != null) {
             Vector3 pos = new Vector3(transform.localPosition.x, -transform.localPosition.y, 0);
             m_showTextCall(pos);
@@ -115,7 +118,7 @@ public class FishAction : MonoBehaviour {
             PointLeft();
         }
         m_point = m_x;
-        Tweener move = transform.DOLocalMove(new Vector3(m_x, m_y, m_z), m_time).OnComplete(FishMoveFinish);
+        m_moveFish = transform.DOLocalMove(new Vector3(m_x, m_y, m_z), m_time).OnComplete(FishMoveFinish);
     }
 
     void FishMoveFinish() {

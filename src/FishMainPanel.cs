@@ -1007,7 +1007,8 @@ public class FishMainPanel : BasePanelManager
 
     }
     /// <summary>
-    /// Screen dragging is unbound before the network check. On the offline path nothing rebinds it.
+    /// Screen dragging is unbound before the network check and rebound when the prompt or the
+    /// activity centre closes.
     /// </summary>
     private void OnRechargeClick()
     {
@@ -1016,7 +1017,7 @@ public class FishMainPanel : BasePanelManager
         if (!Global.Instance.GetIsNet)
         {
             var panel = BasePanelManager.CreatePanel<PromptPanel>("PromptPanel", -5.0f);
-            panel.SetPrompt("抱歉，您的网络状况不佳，请联网后重启游戏打开活动中心！");
+            panel.SetPrompt("抱歉，您的网络状况不佳，请联网后重启游戏打开活动中心！", BindScreenMove, BindScreenMove);
             return;
         }
         AudioManager.Instance.Play(141);
@@ -1081,15 +1082,14 @@ public class FishMainPanel : BasePanelManager
     } 
 
     /// <summary>
-    /// Level data is indexed from 0, so LevelNum 1 maps to index 0. The check needs one entry
-    /// beyond the current one, so the last level never starts.
+    /// Level data is indexed from 0, so LevelNum 1 maps to index 0.
     /// </summary>
     private void ChangeScene()
     {
         AudioManager.Instance.Play(103);
         RemoveListener();
         int id = (Singleton<PlayerInfoSystem>.GetInstance().LevelNum - 1);
-		if (ReadXml.Instance.m_gameswimminglevel.Count>(id+1))
+		if (ReadXml.Instance.m_gameswimminglevel.Count>id)
         {
             string key = ReadXml.Instance.m_gameswimminglevellist[id].level_id;
             // A fishlist of "-1" marks a level without fish. ShowFaildGift later reads IsFish to

@@ -62,7 +62,7 @@ public class FishPoolAction : MonoBehaviour {
         float z = pos.z - m_tagPos.z;
         float x = pos.x - m_tagPos.x;
         float tan = z / x;
-        tan = Mathf.Atan(tan);
+        tan = Mathf.Atan(tan) * Mathf.Rad2Deg;
         if(z > 0) {
             if(x < 0) {
                 tan = -180 + tan;

@@ -69,8 +69,6 @@ public abstract class PoolHouse : MonoBehaviour
     public void ChangeGameObjectMaterial(string modelName, bool finished)
     {
         Transform part = transform.Find(modelName);
-        // PoolSceneManager finishes every build on the pool it touched last, so the name may
-        // belong to another pool; that pool's InitMap shows it.
         if (part == null)
             return;
         part.gameObject.SetActive(true);

@@ -34,6 +34,8 @@ public class ItemLevelUpExt : UI_yc_lvup
 
 	private bool m_hammerTime;
 
+	private float m_allHammerTime;
+
 	private float m_goldTime = 2f;
 
 	private float m_waitBuildTime = 4f;
@@ -151,9 +153,8 @@ public class ItemLevelUpExt : UI_yc_lvup
 	public void OnLevelUpClick()
 	{
 		AudioManager.Instance.Play(137);
-		// Only hammers are checked before the money is taken; CutMoney subtracts the cost without
-		// checking the balance.
-		if (Singleton<PlayerInfoSystem>.GetInstance().HammerNum >= this.m_info.key_num)
+		// Hammers and money are both checked before either is taken.
+		if (Singleton<PlayerInfoSystem>.GetInstance().HammerNum >= this.m_info.key_num && this.MoneyIsEnough())
 		{
 			UMengMannger.Instance.logHouseUpLevel(this.m_info.tool_id);
 			PoolSceneManager component = GameObject.Find("GameCamera").GetComponent<PoolSceneManager>();
@@ -220,13 +221,12 @@ public class ItemLevelUpExt : UI_yc_lvup
 		}
 		if (this.m_hammerTime)
 		{
-			// m_allBuildTime is shared with the build timers, so overlapping states speed each
-			// other up.
-			this.m_allBuildTime += Time.deltaTime;
-			if (this.m_allBuildTime > this.m_waitBuildTime)
+			// Counted apart from the build timers, so overlapping states keep their own times.
+			this.m_allHammerTime += Time.deltaTime;
+			if (this.m_allHammerTime > this.m_waitBuildTime)
 			{
 				this.m_hammerTime = false;
-				this.m_allBuildTime = 0f;
+				this.m_allHammerTime = 0f;
 				this.m_c2.selectedIndex = 0;
 			}
 		}

@@ -78,8 +78,7 @@ public class PoolSceneManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Outer index i picks the pool (0, 1, 2 map to one, two, three); m_poolType is left at the
-	/// last pool visited, which later finish handling reads.
+	/// Outer index i picks the pool (0, 1, 2 map to one, two, three) that BuildAni works on.
 	/// </summary>
 	protected void HaveLevelUpBuild()
 	{
@@ -243,7 +242,8 @@ public class PoolSceneManager : MonoBehaviour
 				HammerAction info = m_allRoleObj[j].GetComponentInChildren<HammerAction>();
 				if (pos[i] == info.GetPos())
 				{
-					switch (m_poolType)
+					// The finished build's own pool, found by its position.
+					switch ((PoolType)(ReadXml.Instance.m_poolInfo.Find(p => p.levelUp_pos == pos[i]).pool_id - 1))
 					{
 						case PoolType.one:
 							HouseOne one = GameObject.Find("House").GetComponent<HouseOne>();
@@ -287,7 +287,7 @@ public class PoolSceneManager : MonoBehaviour
                 HammerAction info = m_allRoleObj[j].GetComponentInChildren<HammerAction>();
                 if (pos[i] == info.GetPos())
                 {
-                    switch (m_poolType)
+                    switch ((PoolType)(ReadXml.Instance.m_poolInfo.Find(p => p.levelUp_pos == pos[i]).pool_id - 1))
                     {
                         case PoolType.one:
                             HouseOne one = GameObject.Find("House").GetComponent<HouseOne>();

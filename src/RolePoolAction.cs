@@ -38,8 +38,7 @@ public class RolePoolAction : MonoBehaviour
     }
 
     /// <summary>
-    /// The second turn destroys the walker, so each one crosses once, comes back, and leaves. The
-    /// rotation still tweens after Destroy until the object is gone at frame end.
+    /// The second turn destroys the walker, so each one crosses once, comes back, and leaves.
     /// </summary>
     void TurnBody()
     {
@@ -50,6 +49,7 @@ public class RolePoolAction : MonoBehaviour
         else
         {
             GameObject.Destroy(gameObject);
+            return;
         }
         m_isLeft = !m_isLeft;
         float num = m_tagRot;

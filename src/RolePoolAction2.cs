@@ -138,9 +138,8 @@ public class RolePoolAction2 : MonoBehaviour
             }
             else
             {
-                // After destroy, execution falls through and tweens toward the last target; Unity
-                // destroys at frame end.
                 Destroy(gameObject);
+                return;
             }
            
         }

@@ -45,6 +45,18 @@ public class FarmPanelTests : System.IDisposable
         Assert.False(DragMovesCamera());
         GameObject fish = GameObject.Find("yugang").transform.GetChild(0).gameObject;
         Assert.Equal(901001, fish.GetComponent<FishAction>().FishId);
+
+        // A level-up stops the swimming fish at the front of the tank for its animation, then it
+        // swims on.
+        EngineLoop.Frame(EngineLoop.FrameStep);
+        Vector3 at = fish.transform.localPosition;
+        World.RunUntil(() => fish.transform.localPosition != at, 5);
+        fish.GetComponent<FishAction>().FishLevelUpAction();
+        at = fish.transform.localPosition;
+        Assert.Equal(160, at.z);
+        EngineLoop.Run(1.4f);
+        Assert.Equal(at, fish.transform.localPosition);
+        World.RunUntil(() => fish.transform.localPosition != at, 10);
         Assert.Equal(new[] { "901001", "901002" }, ((GComponent)GRoot.inst.Find("NewFishUpPanel/con_up")).GetChildren().Select(c => c.name));
 
         // Output takes 0.01 h; the full bar turns into a bubble that hands out the fish's items.
@@ -170,6 +182,9 @@ public class FarmPanelTests : System.IDisposable
         GRoot.inst.Click("FishMainPanel/btn_recharge");
         Assert.Contains("您的网络状况不佳", GRoot.inst.Dump());
         Assert.Null(GameObject.Find("HuoDongPanel"));
+        Assert.False(DragMovesCamera());
+        GRoot.inst.Click("PromptPanel/btn_close");
+        Assert.True(DragMovesCamera());
     }
 
     [Fact]

@@ -101,6 +101,20 @@ public class FarmTests
     }
 
     [Fact]
+    public void BuildsGoingOnInTwoPoolsFinishEachOnItsOwnHouse()
+    {
+        World.Reset();
+        Taught();
+        foreach (int pool in new[] { 1, 2 })
+            Singleton<PoolLevelUpSystem>.GetInstance().LevelUpPool(ReadXml.Instance.m_poolInfo.Find(i => i.pool_id == pool && i.up_num == 1));
+        World.Farm();
+        World.RunUntil(() => GameObject.Find("Hero_hammer") == null, 12);
+        Assert.NotNull(GameObject.Find("House/pool1_pool/dayan"));
+        Assert.NotNull(GameObject.Find("House2/pool2_pool/dayan"));
+        Assert.Empty(EngineLoop.Errors);
+    }
+
+    [Fact]
     public void BuildShortOfGoldOffersTheGoldGift()
     {
         World.Reset();
@@ -113,6 +127,24 @@ public class FarmTests
         Assert.Equal(1, Singleton<PlayerInfoSystem>.GetInstance().HammerNum);
         GRoot.inst.Click("FishMainPanel/con_levelUp/#0/yc_newbutton_03");
         World.RunUntil(() => GameObject.Find("Gift2Panel") != null, 3);
+    }
+
+    [Fact]
+    public void BuildIsRefusedWhenTheGoldWasSpentAfterTheBadgeShowed()
+    {
+        World.Reset();
+        TeachData teach = Singleton<TeachSystem>.GetInstance().GetData();
+        teach.m_build = teach.m_levelOne = teach.m_levelTwo = true;
+        Singleton<PlayerInfoSystem>.GetInstance().HammerNum = 1;
+        Singleton<ItemSystem>.GetInstance().GoldCount = 150;
+        World.Farm();
+        Assert.Equal(1, Page("FishMainPanel/con_levelUp/#0"));
+        // Before the third tutorial the badge does not follow the gold.
+        Singleton<ItemSystem>.GetInstance().GoldCount = 50;
+        GRoot.inst.Click("FishMainPanel/con_levelUp/#0/yc_cover_button_01");
+        Assert.Equal(50, Singleton<ItemSystem>.GetInstance().GoldCount);
+        Assert.Equal(1, Singleton<PlayerInfoSystem>.GetInstance().HammerNum);
+        Assert.Null(GameObject.Find("Hero_hammer"));
     }
 
     [Fact]
@@ -131,16 +163,20 @@ public class FarmTests
         Assert.IsType<ItemLevelUpExt>(GRoot.inst.Find("FishMainPanel/con_levelUp/#0"));
     }
 
-    [Fact]
-    public void StartSpendsAHeartAndLoadsTheLevel()
+    [Theory]
+    [InlineData(1)]
+    [InlineData(3)] // the last level of the table
+    public void StartSpendsAHeartAndLoadsTheLevel(int level)
     {
         World.Reset();
+        SystemTools.SystemTools.Save("PlayerData", new PlayerData { levelNum = level });
         Taught();
+        Built(1, 1);
         World.Farm();
         GRoot.inst.Click("FishMainPanel/yc_button_00");
         Assert.Equal(8, Singleton<PlayerInfoSystem>.GetInstance().HeartNum);
         World.RunUntil(() => EngineLoop.CurrentScene == "Game", 2);
-        Assert.Equal("1", Global.Instance.currentLevelId);
+        Assert.Equal(level.ToString(), Global.Instance.currentLevelId);
         Assert.Empty(EngineLoop.Errors);
     }
 
@@ -202,6 +238,7 @@ public class FarmTests
         World.Reset();
         Taught();
         Built(1, 5);
+        Built(2, 1);
         foreach (int role in ReadXml.Instance.m_Role.Keys)
             Singleton<RoleSystem>.GetInstance().AddRole(role);
         PlayerInfoSystem player = Singleton<PlayerInfoSystem>.GetInstance();
@@ -222,9 +259,15 @@ public class FarmTests
         Assert.Equal(player.GetAllDiamond().Count, GRoot.inst.Find("FishMainPanel/con_visitRoleProp").asCom.numChildren);
         GRoot.inst.Click("FishMainPanel/con_role");
         Assert.NotNull(GameObject.Find("NewGiftRRPanel"));
+        // The visitors leave at the end of their walk, and nothing moves them after that.
+        var log = new System.Collections.Generic.List<string>();
+        Debug.logger = log.Add;
         EngineLoop.Run(60);
+        Debug.logger = System.Console.WriteLine;
+        Assert.DoesNotContain(log, line => line.Contains("killed a tween"));
         Assert.False(GRoot.inst.Find("FishMainPanel/con_role").visible);
         Assert.Null(GameObject.Find("House/hero_04_1(Clone)"));
+        Assert.Null(GameObject.Find("House2/collect_101/hero_04_1(Clone)"));
         Assert.Empty(EngineLoop.Errors);
     }
 
@@ -251,6 +294,19 @@ public class FarmTests
         World.Farm();
         Assert.NotNull(GameObject.Find("House/pool/901001(Clone)").GetComponent<FishPoolAction>());
         Assert.NotNull(GRoot.inst.Find("FishMainPanel/con_clock/#0"));
+
+        // On a leg toward -x the fish is turned by the angle of its way, in degrees.
+        Transform fish = GameObject.Find("House/pool/901001(Clone)").transform;
+        Vector3 last = fish.localPosition;
+        World.RunUntil(() =>
+        {
+            Vector3 way = fish.localPosition - last;
+            last = fish.localPosition;
+            if (way.x > -0.01f) return false;
+            float yaw = fish.localRotation.eulerAngles.y;
+            Assert.Equal(Mathf.Atan(way.z / way.x) * Mathf.Rad2Deg, yaw > 180 ? yaw - 360 : yaw, 0);
+            return true;
+        }, 30);
 
         World.RunUntil(() => GRoot.inst.Find("FishMainPanel/con_fishProp/#0") != null, 40);
         int gold = Singleton<ItemSystem>.GetInstance().GoldCount;
