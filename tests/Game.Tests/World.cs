@@ -8,7 +8,7 @@ using Xunit;
 
 /// <summary>
 /// A fresh game for each test: an empty engine world on a clock at zero, the game's singletons
-/// dropped, PlayerPrefs in a new temporary file (or a given one, to test a reload), and the UI
+/// dropped, PlayerPrefs in an emptied temporary file (or a given one, to test a reload), and the UI
 /// packages bound as the game's start does.
 /// </summary>
 public static class World
@@ -30,7 +30,12 @@ public static class World
                     b.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(t));
             }
         }
-        PlayerPrefs.FilePath = prefsFile ?? Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N") + ".json");
+        if (prefsFile == null)
+        {
+            prefsFile = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId + ".json");
+            File.Delete(prefsFile);
+        }
+        PlayerPrefs.FilePath = prefsFile;
         GameBinderInit.GetInstance().BindAll();
     }
 
