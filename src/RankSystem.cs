@@ -52,11 +52,6 @@ public class RankSystem : Singleton<RankSystem>
     /// <summary>Uploads the player's top score (once there is one), then fetches count rows from rank start.</summary>
     public void GetRankData(int start, int count)
     {
-        if (!Leaderboard.Reachable)
-        {
-            m_fail();
-            return;
-        }
         PlayerInfoSystem player = Singleton<PlayerInfoSystem>.GetInstance();
         if (player.TopScore > 0)
         {
@@ -64,7 +59,11 @@ public class RankSystem : Singleton<RankSystem>
         }
         m_start = start;
         m_count = count;
-        Fetch();
+        if (!Fetch())
+        {
+            m_fail();
+            return;
+        }
         m_success();
     }
 
@@ -79,16 +78,23 @@ public class RankSystem : Singleton<RankSystem>
         Fetch();
     }
 
-    private void Fetch()
+    /// <summary>Fills the rows from the server; false when the fetch failed.</summary>
+    private bool Fetch()
     {
+        List<Leaderboard.Entry> entries = Leaderboard.Fetch(m_start, m_count);
+        if (entries == null)
+        {
+            return false;
+        }
         List<PlayerRankData> rows = m_data.m_allData;
         rows.Clear();
-        foreach (Leaderboard.Entry entry in Leaderboard.Fetch(m_start, m_count))
+        foreach (Leaderboard.Entry entry in entries)
         {
             rows.Add(new PlayerRankData { uid = entry.uid, rank = m_start + rows.Count + 1, scores = entry.score, name = entry.name });
         }
         PlayerInfoSystem player = Singleton<PlayerInfoSystem>.GetInstance();
         int rank = Leaderboard.RankOf(GameDefine.RANK_UID);
         rows.Add(new PlayerRankData { uid = rank < 0 ? -1 : GameDefine.RANK_UID, rank = rank, scores = player.TopScore, name = player.PlayerName });
+        return true;
     }
 }

@@ -32,14 +32,27 @@ namespace Sdk
         /// <summary>Stores the player's score, replacing the one uploaded before.</summary>
         public static void Upload(int uid, string name, int score)
         {
+            if (!Reachable)
+            {
+                Debug.Log("Sdk: leaderboard upload failed: unreachable");
+                return;
+            }
             s_entries.RemoveAll(e => e.uid == uid);
             s_entries.Add(new Entry { uid = uid, name = name, score = score });
             Debug.Log("Sdk: leaderboard upload " + uid + " " + name + " " + score);
         }
 
-        /// <summary>Up to count entries from the 0-based rank start; equal scores keep upload order.</summary>
+        /// <summary>
+        /// Up to count entries from the 0-based rank start; equal scores keep upload order. Null when
+        /// the server can't be reached.
+        /// </summary>
         public static List<Entry> Fetch(int start, int count)
         {
+            if (!Reachable)
+            {
+                Debug.Log("Sdk: leaderboard fetch failed: unreachable");
+                return null;
+            }
             List<Entry> slice = s_entries.OrderByDescending(e => e.score).Skip(start).Take(count).ToList();
             Debug.Log("Sdk: leaderboard fetch from rank " + (start + 1) + ": " + slice.Count + " of " + count + " rows");
             return slice;
