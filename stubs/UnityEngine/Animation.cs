@@ -43,6 +43,7 @@ namespace UnityEngine
     {
         private readonly List<AnimationClip> m_clips = new List<AnimationClip>();
         internal readonly Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
+        private int m_plays;
 
         internal void AddClip(AnimationClip clip)
         {
@@ -87,6 +88,7 @@ namespace UnityEngine
             Stop();
             s.time = 0;
             s.m_playing = true;
+            m_plays++;
             return true;
         }
 
@@ -117,7 +119,10 @@ namespace UnityEngine
                 float from = s.time;
                 float to = from + dt;
                 float length = s.m_clip.length;
+                int plays = m_plays;
                 FireEvents(s.m_clip, from, System.Math.Min(to, length));
+                // An event that played a clip has set the play times afresh.
+                if (m_plays != plays) continue;
                 if (to < length || !s.m_playing) { s.time = to; continue; }
                 if (s.m_clip.loop && length > 0)
                 {

@@ -89,6 +89,10 @@ public class FarmTests
         Assert.Equal("00:11", Text("FishMainPanel/con_Buildclock/#0/font_time"));
         Renderer building = GameObject.Find("House/pool1_pool").GetComponent<Renderer>();
         Assert.Equal(Color.gray.r, building.material.color.r);
+        // The hammer goes from one idle clip to the next until the build is done.
+        Animation hammer = GameObject.Find("Hero_hammer").GetComponentInChildren<Animation>();
+        EngineLoop.Run(10);
+        Assert.True(hammer.isPlaying);
 
         World.RunUntil(() => GameObject.Find("Hero_hammer") == null, 12);
         Assert.Equal(Color.white.r, building.material.color.r);
