@@ -36,6 +36,12 @@ namespace UnityEngine
 
         private static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
 
+        static Resources()
+        {
+            // A fresh world loads fresh assets, so events a script added to a clip do not carry over.
+            EngineLoop.onReset += s_prefabs.Clear;
+        }
+
         public static Object Load(string path) { return Load(path, typeof(Object)); }
 
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
