@@ -41,13 +41,11 @@ namespace UnityEngine
 
     public sealed class Animation : Behaviour
     {
-        private readonly List<AnimationClip> m_clips = new List<AnimationClip>();
         internal readonly Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
         private int m_plays;
 
         internal void AddClip(AnimationClip clip)
         {
-            m_clips.Add(clip);
             m_states[clip.name] = new AnimationState(clip);
         }
 
@@ -149,7 +147,7 @@ namespace UnityEngine
 
         internal override void CopyFrom(Component source)
         {
-            foreach (AnimationClip clip in ((Animation)source).m_clips) AddClip(clip);
+            foreach (AnimationState s in ((Animation)source).m_states.Values) AddClip(s.m_clip);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace UnityEngine
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
             Vector3 p = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-            float tan = Mathf.Sin(fieldOfView * Mathf.Deg2Rad / 2) / Mathf.Cos(fieldOfView * Mathf.Deg2Rad / 2);
+            float tan = (float)System.Math.Tan(fieldOfView * Mathf.Deg2Rad / 2);
             float aspect = (float)Screen.width / Screen.height;
             float x = (p.x / (p.z * tan * aspect) + 1) * Screen.width / 2;
             float y = (p.y / (p.z * tan) + 1) * Screen.height / 2;
@@ -38,16 +38,12 @@ namespace UnityEngine
     {
         internal Material m_material;
 
-        public bool enabled { get; set; } = true;
-
         /// <summary>This renderer's own material, made on first use as in Unity.</summary>
         public Material material
         {
             get { return m_material ?? (m_material = new Material { name = name }); }
             set { m_material = value; }
         }
-
-        internal override void CopyFrom(Component source) { enabled = ((Renderer)source).enabled; }
     }
 
     public class SkinnedMeshRenderer : Renderer { }
@@ -76,34 +72,19 @@ namespace UnityEngine
         internal override void CopyFrom(Component source) { size = ((BoxCollider2D)source).size; }
     }
 
-    public sealed class AudioClip : Object
-    {
-        public float length { get; internal set; }
-    }
+    public sealed class AudioClip : Object { }
 
     public sealed class AudioSource : Behaviour
     {
         public AudioClip clip { get; set; }
         public bool loop { get; set; }
         public float volume { get; set; } = 1f;
-        public bool mute { get; set; }
-        public bool isPlaying { get; private set; }
 
-        /// <summary>The clips started on this source, newest last (for the player and tests).</summary>
-        public readonly System.Collections.Generic.List<AudioClip> played = new System.Collections.Generic.List<AudioClip>();
-
-        public void Play()
-        {
-            isPlaying = clip != null;
-            if (clip != null) played.Add(clip);
-        }
-
-        public void Stop() { isPlaying = false; }
+        public void Play() { }
 
         public void PlayOneShot(AudioClip oneShot, float volumeScale)
         {
-            if (oneShot == null) { Debug.LogWarning("PlayOneShot was called with a null AudioClip."); return; }
-            played.Add(oneShot);
+            if (oneShot == null) Debug.LogWarning("PlayOneShot was called with a null AudioClip.");
         }
 
         internal override void CopyFrom(Component source) { }

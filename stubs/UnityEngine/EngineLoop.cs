@@ -232,13 +232,11 @@ namespace UnityEngine
             return co;
         }
 
-        private static int s_frameCount;
-
         private static void StepRoutine(Coroutine co)
         {
             co.m_waitingFor = null;
             co.m_resumeAt = Time.s_time;
-            co.m_stepFrame = s_frameCount;
+            co.m_stepFrame = Time.frameCount;
             bool more;
             try
             {
@@ -276,7 +274,7 @@ namespace UnityEngine
             foreach (Coroutine co in s_coroutines.ToArray())
             {
                 if (co.m_owner.m_destroyed) co.m_done = true;
-                if (co.m_done || co.m_stepFrame == s_frameCount) continue;
+                if (co.m_done || co.m_stepFrame == Time.frameCount) continue;
                 if (co.m_waitingFor != null ? co.m_waitingFor.m_done : co.m_resumeAt <= Time.s_time + 1e-9)
                     StepRoutine(co);
             }
@@ -366,7 +364,6 @@ namespace UnityEngine
             s_inFrame = true;
             try
             {
-                s_frameCount++;
                 Time.Advance(dt);
                 Input.BeginFrame();
                 RunStarts();

@@ -41,12 +41,10 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original) { return Instantiate(original, null); }
 
-        /// <summary>Copies a GameObject (or a component's GameObject) into the scene under parent.</summary>
+        /// <summary>Copies a GameObject into the scene under parent.</summary>
         public static Object Instantiate(Object original, Transform parent)
         {
             GameObject source = original as GameObject;
-            Component sourceComponent = original as Component;
-            if (sourceComponent != null) source = sourceComponent.m_gameObject;
             if (source == null) throw new ArgumentException("The Object you want to instantiate is null.");
             var created = new List<MonoBehaviour>();
             var copies = new Dictionary<Object, Object>();
@@ -57,7 +55,6 @@ namespace UnityEngine
                 foreach (FieldInfo f in mb.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
                     if (f.GetValue(mb) is Object o && copies.TryGetValue(o, out Object mapped)) f.SetValue(mb, mapped);
             EngineLoop.AwakeAll(created);
-            if (sourceComponent != null) return copy.m_components[source.m_components.IndexOf(sourceComponent)];
             return copy;
         }
     }
@@ -68,8 +65,6 @@ namespace UnityEngine
         internal readonly Transform m_transform;
         internal bool m_isAsset;
         private bool m_active = true;
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name) : this(name, false) { }
 
@@ -159,8 +154,7 @@ namespace UnityEngine
         /// </summary>
         public static GameObject Find(string name)
         {
-            bool fromRoot = name.StartsWith("/");
-            string[] parts = name.Trim('/').Split('/');
+            string[] parts = name.Split('/');
             foreach (GameObject go in EngineLoop.SceneObjects())
             {
                 if (!go.activeInHierarchy || go.name != parts[parts.Length - 1]) continue;
@@ -171,7 +165,7 @@ namespace UnityEngine
                     t = t.m_parent;
                     match = t != null && t.m_gameObject.name == parts[i];
                 }
-                if (match && (!fromRoot || t.m_parent == null)) return go;
+                if (match) return go;
             }
             return null;
         }
@@ -261,7 +255,6 @@ namespace UnityEngine
             set { SetParent(value, true); }
         }
 
-        public int childCount { get { return m_children.Count; } }
         public Transform GetChild(int index) { return m_children[index]; }
 
         public void SetParent(Transform newParent, bool worldPositionStays)

@@ -4,14 +4,13 @@
 //
 // Prefab placeholder format: a small text file, one GameObject a line, the first line the root.
 // Two more spaces of indent than the line above make an object its child.
-//   <name> [inactive] [tag=T] [pos=x,y,z] [rot=x,y,z] [scale=x,y,z] [: Component Component(args) ...]
+//   <name> [inactive] [pos=x,y,z] [rot=x,y,z] [: Component Component(args) ...]
 // Components are named by class: the engine's own (Animation, Camera, BoxCollider2D,
 // SkinnedMeshRenderer, Renderer, AudioSource, ...) or the game's scripts.
 //   Animation(Idle=2, Walk=1.5 loop)   named clips with their lengths in seconds; "loop" wraps
-//   BoxCollider2D(size=2,1)            other components: public fields or properties set by name
-//                                      (numbers, true/false, text, or x,y[,z] for vectors;
-//                                      @path for an object of this prefab by its path from the
-//                                      root, @ alone for the root)
+//   ToolsRoleAction(roleId=701001)     other components: public fields set by name (numbers,
+//                                      true/false, text, or @path for an object of this prefab
+//                                      by its path from the root, @ alone for the root)
 // Lines starting with # are comments. Missing art stays blank: only what the scripts look up is here.
 using System;
 using System.Collections.Generic;
@@ -31,8 +30,8 @@ namespace UnityEngine
 
     public sealed class Resources
     {
-        /// <summary>The Resources folder; beside the program unless a driver sets it.</summary>
-        public static string root = Path.Combine(AppContext.BaseDirectory, "Resources");
+        /// <summary>The Resources folder, beside the program.</summary>
+        private static readonly string root = Path.Combine(AppContext.BaseDirectory, "Resources");
 
         private static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
 
@@ -96,10 +95,8 @@ namespace UnityEngine
             foreach (string w in words.Skip(1))
             {
                 if (w == "inactive") go.SetActive(false);
-                else if (w.StartsWith("tag=")) go.tag = w.Substring(4);
                 else if (w.StartsWith("pos=")) go.transform.localPosition = ParseVector(w.Substring(4));
                 else if (w.StartsWith("rot=")) go.transform.localRotation = Quaternion.Euler(ParseVector(w.Substring(4)));
-                else if (w.StartsWith("scale=")) go.transform.localScale = ParseVector(w.Substring(6));
                 else throw new FormatException(file + ": unknown word '" + w + "' in '" + line + "'");
             }
             if (colon >= 0) AddComponents(go, line.Substring(colon + 1), file, links);
@@ -130,7 +127,7 @@ namespace UnityEngine
 
         private static void SetArgs(Component c, string args, List<Action<GameObject>> links)
         {
-            foreach (string part in args.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Aggregate(new List<string>(), JoinVectorParts))
+            foreach (string part in args.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] kv = part.Split('=');
                 string key = kv[0].Trim();
@@ -141,31 +138,16 @@ namespace UnityEngine
                     anim.AddClip(new AnimationClip { name = key, length = ParseFloat(v[0]), loop = v.Contains("loop") });
                     continue;
                 }
-                const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance;
-                FieldInfo field = c.GetType().GetField(key, flags);
-                PropertyInfo prop = field == null ? c.GetType().GetProperty(key, flags) : null;
-                Type target = field?.FieldType ?? prop?.PropertyType ?? throw new FormatException("no member '" + key + "' on " + c.GetType().Name);
+                FieldInfo field = c.GetType().GetField(key, BindingFlags.Public | BindingFlags.Instance)
+                    ?? throw new FormatException("no field '" + key + "' on " + c.GetType().Name);
                 if (value.StartsWith("@"))
                 {
                     string path = value.Substring(1);
                     links.Add(root => field.SetValue(c, path.Length == 0 ? root : root.transform.Find(path).gameObject));
                     continue;
                 }
-                object parsed = target == typeof(Vector3) ? ParseVector(value)
-                    : target == typeof(Vector2) ? (object)(Vector2)ParseVector(value)
-                    : target == typeof(string) ? value
-                    : Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
-                if (field != null) field.SetValue(c, parsed);
-                else prop.SetValue(c, parsed);
+                field.SetValue(c, field.FieldType == typeof(string) ? value : Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
             }
-        }
-
-        // "size=2,1" was split at its comma; put the numbers back onto their key.
-        private static List<string> JoinVectorParts(List<string> parts, string piece)
-        {
-            if (parts.Count > 0 && !piece.Contains("=")) parts[parts.Count - 1] += "," + piece;
-            else parts.Add(piece);
-            return parts;
         }
 
         private static Type FindType(string name)
@@ -191,7 +173,7 @@ namespace UnityEngine
         private static Vector3 ParseVector(string s)
         {
             float[] v = s.Split(',').Select(ParseFloat).ToArray();
-            return new Vector3(v[0], v[1], v.Length > 2 ? v[2] : 0);
+            return new Vector3(v[0], v[1], v[2]);
         }
     }
 }

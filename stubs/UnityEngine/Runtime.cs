@@ -34,8 +34,8 @@ namespace UnityEngine
 
     public sealed class Screen
     {
-        public static int width { get; set; } = 720;
-        public static int height { get; set; } = 1280;
+        public static int width { get; } = 720;
+        public static int height { get; } = 1280;
     }
 
     public enum NetworkReachability
@@ -58,7 +58,6 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
     }
 
@@ -79,7 +78,7 @@ namespace UnityEngine
         public static void SetTouches(params Vector2[] positions)
         {
             var list = new Touch[positions.Length];
-            for (int i = 0; i < positions.Length; i++) list[i] = new Touch { fingerId = i, position = positions[i] };
+            for (int i = 0; i < positions.Length; i++) list[i] = new Touch { position = positions[i] };
             touches = list;
         }
 
