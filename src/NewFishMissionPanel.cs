@@ -47,8 +47,8 @@ public class NewFishMissionPanel : BasePanelManager
     private void InitItem(ItemMissionExt item, swimtaskdata task)
     {
         swimtask info = ReadXml.Instance.m_swimTask.Find(t => t.id == task.m_id);
-        item.GetChild("font_task").text = info.task_info;
-        item.GetController("c1").selectedIndex = (int)task.type;
+        item.m_font_task.text = info.task_info;
+        item.m_c1.selectedIndex = (int)task.type;
         if (task.type == SwimTaskType.Finish)
         {
             item.SetItemInfo(() => OnGetClick(item, task, info));

@@ -1,6 +1,5 @@
 using FairyGUI;
 using FairyGUI.Utils;
-using Talvenor.Cover;
 using UnityEngine;
 
 namespace Talvenor.Main
@@ -10,10 +9,10 @@ namespace Talvenor.Main
     /// </summary>
     public class UI_Main_ditu : GComponent
     {
-        public UI_Map m_map_0;
-        public UI_Map m_map_1;
-        public UI_Map m_map_2;
-        public UI_Map m_map_3;
+        public GComponent m_map_0;
+        public GComponent m_map_1;
+        public GComponent m_map_2;
+        public GComponent m_map_3;
         public GButton m_btn_rank;
         public GButton m_btn_box;
         public const string URL = "ui://mn2r7e4dmnp02";
@@ -27,10 +26,10 @@ namespace Talvenor.Main
         {
             base.ConstructFromXML(xml);
 
-            m_map_0 = (UI_Map)GetChild("map_0");
-            m_map_1 = (UI_Map)GetChild("map_1");
-            m_map_2 = (UI_Map)GetChild("map_2");
-            m_map_3 = (UI_Map)GetChild("map_3");
+            m_map_0 = (GComponent)GetChild("map_0");
+            m_map_1 = (GComponent)GetChild("map_1");
+            m_map_2 = (GComponent)GetChild("map_2");
+            m_map_3 = (GComponent)GetChild("map_3");
             m_btn_rank = (GButton)GetChild("btn_rank");
             m_btn_box = (GButton)GetChild("btn_box");
         }

@@ -9,6 +9,8 @@ namespace Talvenor.Prompt
     /// </summary>
     public class UI_Jiangli_ban : GComponent
     {
+        public Controller m_c1;
+        public GTextField m_font_task;
         public const string URL = "ui://pm4t8x2qpmt01";
 
         public static UI_Jiangli_ban CreateInstance()
@@ -19,6 +21,9 @@ namespace Talvenor.Prompt
         public override void ConstructFromXML(XML xml)
         {
             base.ConstructFromXML(xml);
+
+            m_c1 = GetController("c1");
+            m_font_task = (GTextField)GetChild("font_task");
         }
     }
 }
