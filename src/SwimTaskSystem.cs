@@ -18,8 +18,10 @@ public class SwimTaskSystem : Singleton<SwimTaskSystem>
 
     public void RefreshSwimTask()
     {
-        long now = GameTimeSystem.GetInstance().GetTime();
-        if (m_data.m_time / 86400 == now / 86400) return;
+        GameTimeSystem time = GameTimeSystem.GetInstance();
+        long now = time.GetTime();
+        // Still today: stored after the last local midnight.
+        if (m_data.m_time >= now + time.GetRefreshTime() - 86400) return;
         m_data = new SwimTaskData(now, 0, ReadXml.Instance.m_swimTask.ConvertAll(t => new swimtaskdata { m_id = t.id }));
         SystemTools.SystemTools.Save("SwimTaskData", m_data);
     }
