@@ -95,7 +95,7 @@ public class FishSystem : Singleton<FishSystem>
 
     public bool FishLevelUpMoneyIsEnough(int fishId)
     {
-        return Singleton<ItemSystem>.GetInstance().GoldCount >= GetLevelUpInfo(fishId).res_count;
+        return SystemTools.SystemTools.MoneyEnough(MoneyType.GOLD, GetLevelUpInfo(fishId).res_count);
     }
 
     /// <summary>Whether there are enough level-up items, or tool clips when withToolClip.</summary>

@@ -74,7 +74,7 @@ public class PoolLevelUpSystem : Singleton<PoolLevelUpSystem>
             foreach (LevelUpPartData part in pool.m_levelUpData.FindAll(p => p.m_serTime <= now))
             {
                 finished.Add(part.m_pos);
-                pool.m_levelUpData.Remove(part);
+                pool.RemoveItem(part.m_type);
                 pool.isLock = false;
                 switch (part.m_type)
                 {
