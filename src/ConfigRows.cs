@@ -167,12 +167,11 @@ public class motorboat
     public string motorboat_model;
 }
 
-/// <summary>A daily swim task: reach task_num, get item_count of item_id.</summary>
+/// <summary>A daily swim task: its text, and the item_count of item_id it gives.</summary>
 public class swimtask
 {
     public int id;
     public string task_info;
-    public int task_num;
     public int item_id;
     public int item_count;
 }

@@ -10,6 +10,7 @@ public class GameStart : MonoBehaviour
 
     void Start()
     {
+        // The first use of ReadXml loads the config tables.
         ReadXml config = ReadXml.Instance;
         if (!s_bound)
         {

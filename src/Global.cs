@@ -25,10 +25,8 @@ public class Global : SingletonRenvilin<Global>
 /// <summary>The game speed multiplier; 1 unless something speeds the run up.</summary>
 public class AddSpeedInfo
 {
-    public float m_speed = 1f;
-
     public float getTotalAddSpeed()
     {
-        return m_speed;
+        return 1f;
     }
 }

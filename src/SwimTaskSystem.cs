@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// The daily tasks and the main screen's ad gifts claimed today (SwimTaskData). A new day, from
 /// local midnight, brings a fresh task list and the ad gifts again.
@@ -27,7 +29,7 @@ public class SwimTaskSystem : Singleton<SwimTaskSystem>
     }
 
     /// <summary>Today's tasks, in table order.</summary>
-    public System.Collections.Generic.List<swimtaskdata> GetAllTask()
+    public List<swimtaskdata> GetAllTask()
     {
         return m_data.m_allTask;
     }
