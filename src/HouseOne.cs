@@ -69,8 +69,6 @@ public abstract class PoolHouse : MonoBehaviour
     public void ChangeGameObjectMaterial(string modelName, bool finished)
     {
         Transform part = transform.Find(modelName);
-        if (part == null)
-            return;
         part.gameObject.SetActive(true);
         part.GetComponent<Renderer>().material.color = finished ? Color.white : Color.gray;
         if (finished)
