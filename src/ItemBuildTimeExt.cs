@@ -7,24 +7,32 @@ using UnityEngine;
 /// </summary>
 public class ItemBuildTimeExt : GComponent
 {
-    private float m_time;
+	private GObject m_fontTime;
 
-    public void SetItemInfo(PoolPartType type, float time, int pool)
-    {
-        m_time = time;
-        y = (pool - 1) * height;
-        ShowTime();
-    }
+	private float m_time;
 
-    protected override void OnUpdate()
-    {
-        base.OnUpdate();
-        m_time -= Time.deltaTime;
-        ShowTime();
-    }
+	public override void ConstructFromXML(FairyGUI.Utils.XML cxml)
+	{
+		base.ConstructFromXML(cxml);
+		this.m_fontTime = base.GetChild("font_time");
+	}
 
-    private void ShowTime()
-    {
-        GetChild("font_time").text = SystemTools.SystemTools.GetTimeTwoString(Mathf.Max(0, (int)m_time), ":");
-    }
+	public void SetItemInfo(PoolPartType type, float time, int pool)
+	{
+		this.m_time = time;
+		base.y = (float)(pool - 1) * base.height;
+		this.ShowTime();
+	}
+
+	protected override void OnUpdate()
+	{
+		base.OnUpdate();
+		this.m_time -= Time.deltaTime;
+		this.ShowTime();
+	}
+
+	private void ShowTime()
+	{
+		this.m_fontTime.text = SystemTools.SystemTools.GetTimeTwoString(Mathf.Max(0, (int)this.m_time), ":");
+	}
 }

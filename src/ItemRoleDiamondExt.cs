@@ -7,28 +7,29 @@ using UnityEngine;
 /// </summary>
 public class ItemRoleDiamondExt : GComponent
 {
-    private Vector3 m_pos;
-    private Camera m_gameCamera;
+	private Vector3 m_pos;
 
-    public void SetInfo(Vector3 pos)
-    {
-        m_pos = pos;
-        m_gameCamera = GameObject.Find("GameCamera").GetComponent<Camera>();
-        onClick.Add(OnItemClick);
-    }
+	private Camera m_gameCamera;
 
-    protected override void OnUpdate()
-    {
-        base.OnUpdate();
-        Vector3 screen = m_gameCamera.WorldToScreenPoint(m_pos);
-        SetPosition(screen.x / Screen.width * 720f - width / 2f, 1280f - screen.y / Screen.height * 1280f - height, 0f);
-    }
+	public void SetInfo(Vector3 pos)
+	{
+		this.m_pos = pos;
+		this.m_gameCamera = GameObject.Find("GameCamera").GetComponent<Camera>();
+		base.onClick.Add(new EventCallback0(this.OnItemClick));
+	}
 
-    private void OnItemClick()
-    {
-        AudioManager.Instance.Play(116);
-        Singleton<ItemSystem>.GetInstance().PlusItem(GameDefine.DIAMOND_ID, 1);
-        Singleton<PlayerInfoSystem>.GetInstance().RemoveDiamond(m_pos);
-        Dispose();
-    }
+	protected override void OnUpdate()
+	{
+		base.OnUpdate();
+		Vector3 screen = this.m_gameCamera.WorldToScreenPoint(this.m_pos);
+		base.SetPosition(screen.x / (float)Screen.width * 720f - base.width / 2f, 1280f - screen.y / (float)Screen.height * 1280f - base.height, 0f);
+	}
+
+	private void OnItemClick()
+	{
+		AudioManager.Instance.Play(116);
+		Singleton<ItemSystem>.GetInstance().PlusItem(GameDefine.DIAMOND_ID, 1);
+		Singleton<PlayerInfoSystem>.GetInstance().RemoveDiamond(this.m_pos);
+		base.Dispose();
+	}
 }

@@ -5,10 +5,10 @@ using Talvenor.Z_phb;
 /// </summary>
 public class NewRankItem : UI_phb_ban_02
 {
-    public void SetItemInfo(int rank, PlayerRankData data)
-    {
-        m_Main_Title_02.text = rank.ToString();
-        m_font_01.text = data.name;
-        m_Main_Title_01.text = data.scores.ToString();
-    }
+	public void SetItemInfo(int rank, PlayerRankData data)
+	{
+		this.m_Main_Title_02.text = rank.ToString();
+		this.m_font_01.text = data.name;
+		this.m_Main_Title_01.text = data.scores.ToString();
+	}
 }
