@@ -79,7 +79,16 @@ namespace FairyGUI
 
         internal void Tick()
         {
-            OnUpdate();
+            // As in the engine's own updates, game code that throws here is reported and the frame
+            // goes on.
+            try
+            {
+                OnUpdate();
+            }
+            catch (Exception e)
+            {
+                EngineLoop.Report(e);
+            }
             foreach (GObject child in m_children.ToArray())
                 if (child is GComponent c && !c.isDisposed) c.Tick();
         }
