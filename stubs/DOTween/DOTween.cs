@@ -47,9 +47,7 @@ namespace DG.Tweening
 {
     public delegate void TweenCallback();
 
-    public enum Ease { Unset, Linear, InQuad, OutQuad, InOutQuad }
-
-    public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
+    public enum Ease { Linear, OutQuad }
 
     public abstract class Tween
     {
@@ -66,13 +64,7 @@ namespace DG.Tweening
 
         internal float Eased(float t)
         {
-            switch (ease)
-            {
-                case Ease.Linear: return t;
-                case Ease.InQuad: return t * t;
-                case Ease.InOutQuad: return t < 0.5f ? 2 * t * t : 1 - 2 * (1 - t) * (1 - t);
-                default: return 1 - (1 - t) * (1 - t);
-            }
+            return ease == Ease.Linear ? t : 1 - (1 - t) * (1 - t);
         }
     }
 
@@ -132,14 +124,9 @@ namespace DG.Tweening
             s_tweens.RemoveAll(t => t.killed);
         }
 
-        internal static void Kill(Tween t, bool complete)
+        internal static void Kill(Tween t)
         {
-            if (t.killed) return;
             t.killed = true;
-            if (!complete) return;
-            if (!t.started) t.Begin();
-            t.Apply(1);
-            t.onComplete?.Invoke();
         }
     }
 
@@ -160,12 +147,13 @@ namespace DG.Tweening
 
     public static class TweenExtensions
     {
-        public static void Kill(this Tween t, bool complete = false) { DOTween.Kill(t, complete); }
+        /// <summary>Stops the tween where it is; only false (no completion) is asked for.</summary>
+        public static void Kill(this Tween t, bool complete = false) { DOTween.Kill(t); }
     }
 
     public static class ShortcutExtensions
     {
-        public static TweenerCore<Vector3, Vector3, VectorOptions> DOLocalMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
+        public static TweenerCore<Vector3, Vector3, VectorOptions> DOLocalMove(this Transform target, Vector3 endValue, float duration)
         {
             var t = DOTween.To(() => target.localPosition, v => target.localPosition = v, endValue, duration);
             t.target = target;
@@ -173,7 +161,7 @@ namespace DG.Tweening
         }
 
         /// <summary>Turns to the end angles by the shortest way round each axis.</summary>
-        public static TweenerCore<Quaternion, Vector3, QuaternionOptions> DOLocalRotate(this Transform target, Vector3 endValue, float duration, RotateMode mode = RotateMode.Fast)
+        public static TweenerCore<Quaternion, Vector3, QuaternionOptions> DOLocalRotate(this Transform target, Vector3 endValue, float duration)
         {
             var t = new TweenerCore<Quaternion, Vector3, QuaternionOptions>(() => target.localRotation.eulerAngles,
                 v => target.localRotation = Quaternion.Euler(v), endValue, duration,

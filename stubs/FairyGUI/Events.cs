@@ -17,7 +17,6 @@ namespace FairyGUI
     public class EventContext
     {
         public EventDispatcher sender { get; internal set; }
-        public object data { get; internal set; }
     }
 
     public class EventListener
@@ -27,13 +26,10 @@ namespace FairyGUI
 
         internal EventListener(EventDispatcher owner) { m_owner = owner; }
 
-        public bool isEmpty { get { return m_callbacks.Count == 0; } }
-
         public void Add(EventCallback0 callback) { Put(callback); }
         public void Add(EventCallback1 callback) { Put(callback); }
         public void Remove(EventCallback0 callback) { m_callbacks.Remove(callback); }
         public void Remove(EventCallback1 callback) { m_callbacks.Remove(callback); }
-        public void Clear() { m_callbacks.Clear(); }
 
         private void Put(Delegate callback)
         {
@@ -41,9 +37,9 @@ namespace FairyGUI
         }
 
         /// <summary>Runs every callback, in the order they were added.</summary>
-        public void Call(object data = null)
+        public void Call()
         {
-            var context = new EventContext { sender = m_owner, data = data };
+            var context = new EventContext { sender = m_owner };
             foreach (Delegate d in m_callbacks.ToArray())
             {
                 try

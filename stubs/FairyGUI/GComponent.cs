@@ -3,6 +3,7 @@
 // never inside Play, so a callback that plays the transition again does not recurse.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using FairyGUI.Utils;
@@ -108,7 +109,7 @@ namespace FairyGUI
                 sb.Append(' ').Append(c.name).Append('=').Append(c.selectedIndex).Append('/').Append(c.pageCount);
             foreach (Transition t in m_transitions)
                 if (t.playing) sb.Append(" playing:").Append(t.name);
-            if (m_scrollPane != null) sb.Append(" scrollY=").Append(m_scrollPane.percY.ToString("0.##"));
+            if (m_scrollPane != null) sb.Append(" scrollY=").Append(m_scrollPane.percY.ToString("0.##", CultureInfo.InvariantCulture));
         }
     }
 
@@ -117,9 +118,8 @@ namespace FairyGUI
         public string defaultItem;
         public ListItemRenderer itemRenderer;
         public bool scrollItemToViewOnClick = true;
-        private bool m_virtual;
-
-        public void SetVirtual() { m_virtual = true; }
+        /// <summary>Every item is made anyway, so nothing changes.</summary>
+        public void SetVirtual() { }
 
         /// <summary>Makes that many items of the default item and renders each through itemRenderer.</summary>
         public int numItems
@@ -299,14 +299,14 @@ namespace FairyGUI
 
         /// <summary>
         /// Taps the object at the path: its click listeners run, then those of each parent (clicks
-        /// bubble). A missing, hidden or untouchable object cannot be tapped.
+        /// bubble). A missing or hidden object cannot be tapped.
         /// </summary>
         public void Click(string path)
         {
             GObject target = Find(path);
             if (target == null) throw new InvalidOperationException("No UI object at " + path);
             for (GObject o = target; o != null; o = o.parent)
-                if (!o.shown || !o.touchable) throw new InvalidOperationException(path + " cannot be tapped: " + o.name + " is hidden or untouchable");
+                if (!o.shown) throw new InvalidOperationException(path + " cannot be tapped: " + o.name + " is hidden");
             for (GObject o = target; o != null && !(o is GRoot); o = o.parent) o.onClick.Call();
         }
     }

@@ -10,7 +10,6 @@ namespace FairyGUI
     public class GObject : EventDispatcher
     {
         public string name = "";
-        public PackageItem packageItem { get; internal set; }
         public GComponent parent { get; internal set; }
         public bool isDisposed { get; private set; }
 
@@ -19,10 +18,8 @@ namespace FairyGUI
         public float width { get; set; } = 100;
         public float height { get; set; } = 100;
         public float scaleX { get; set; } = 1;
-        public float scaleY { get; set; } = 1;
         public bool visible { get; set; } = true;
         public bool grayed { get; set; }
-        public bool touchable { get; set; } = true;
 
         internal string m_gearController;
         internal int[] m_gearPages;
@@ -71,8 +68,6 @@ namespace FairyGUI
         public GLoader asLoader { get { return this as GLoader; } }
         public GGraph asGraph { get { return this as GGraph; } }
         public GComponent asCom { get { return this as GComponent; } }
-        public GButton asButton { get { return this as GButton; } }
-        public GTextField asTextField { get { return this as GTextField; } }
 
         /// <summary>The point in the root's coordinates (positions only; nothing is scaled).</summary>
         public Vector2 LocalToGlobal(Vector2 pt)
@@ -173,17 +168,6 @@ namespace FairyGUI
         }
     }
 
-    public class GLabel : GComponent
-    {
-        private string m_title = "";
-
-        public override string text
-        {
-            get { return m_title; }
-            set { m_title = value ?? ""; }
-        }
-    }
-
     public class GButton : GComponent
     {
         private string m_title = "";
@@ -203,7 +187,7 @@ namespace FairyGUI
         internal override void Describe(StringBuilder sb)
         {
             base.Describe(sb);
-            sb.Append(" value=").Append(value.ToString("0.#")).Append('/').Append(max.ToString("0.#"));
+            sb.Append(" value=").Append(value.ToString("0.#", CultureInfo.InvariantCulture)).Append('/').Append(max.ToString("0.#", CultureInfo.InvariantCulture));
         }
     }
 }

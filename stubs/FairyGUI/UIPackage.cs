@@ -4,9 +4,9 @@
 // (through Resources.Load<TextAsset>). One declaration a line; "#" starts a comment; two spaces of
 // indent put a line under the component above it.
 //   package <Name> <id>                       first line; id = the 8 characters after "ui://"
-//   component <name> <itemId> [button|progress|label]
+//   component <name> <itemId> [button|progress]
 //                                             an item; the word says what is made when no extension
-//                                             class is registered (GButton, GProgressBar, GLabel;
+//                                             class is registered (GButton, GProgressBar;
 //                                             none: GComponent)
 //     controller <name> <pageCount>
 //     transition <name> <seconds>            Play takes that long before its callback runs
@@ -152,11 +152,9 @@ namespace FairyGUI
                 if (item.kind == "image") type = typeof(GImage);
                 else if (item.extension == "button") type = typeof(GButton);
                 else if (item.extension == "progress") type = typeof(GProgressBar);
-                else if (item.extension == "label") type = typeof(GLabel);
                 else type = typeof(GComponent);
             }
             var obj = (GObject)Activator.CreateInstance(type);
-            obj.packageItem = item;
             if (obj is GComponent com)
             {
                 foreach (string[] w in item.lines) BuildLine(com, item, w);

@@ -21,8 +21,6 @@ public static class Scenes
         { "SxTest", new[] { "Scenes/SxTest/SxTest" } },
     };
 
-    public static IEnumerable<string> Names { get { return s_scenes.Keys; } }
-
     /// <summary>Builds the named scene into the empty world (EngineLoop.sceneBuilder).</summary>
     public static void Build(string name)
     {

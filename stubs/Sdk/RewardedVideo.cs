@@ -1,6 +1,6 @@
 // Stand-in for the phone platform's rewarded video ads: there is no video unless a test has made
-// one available; every request is counted and logged with its answer; the ads switch is on unless
-// a test turns it off. EngineLoop.Reset restores all three.
+// one available; every request is logged with its answer; the ads switch is on unless a test turns
+// it off. EngineLoop.Reset restores both.
 using UnityEngine;
 
 namespace Sdk
@@ -13,18 +13,14 @@ namespace Sdk
         /// <summary>The platform's ads switch: video ads are offered.</summary>
         public static bool Enabled { get; set; } = true;
 
-        /// <summary>How many times a video was asked for.</summary>
-        public static int Requests { get; private set; }
-
         static RewardedVideo()
         {
-            EngineLoop.onReset += () => { Available = false; Requests = 0; Enabled = true; };
+            EngineLoop.onReset += () => { Available = false; Enabled = true; };
         }
 
         /// <summary>Shows a video; true when it was watched to the end, false for "no video".</summary>
         public static bool Show()
         {
-            Requests++;
             Debug.Log("Sdk: rewarded video asked for: " + (Available ? "watched" : "no video"));
             return Available;
         }
