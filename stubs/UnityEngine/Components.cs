@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine: the built-in components the scripts read (camera, renderers,
 // colliders, audio). Nothing is drawn or heard; each keeps the values the scripts set and read.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public sealed class Camera : Behaviour
@@ -22,7 +24,7 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        internal readonly System.Collections.Generic.Dictionary<string, Vector2> m_offsets = new System.Collections.Generic.Dictionary<string, Vector2>();
+        internal readonly Dictionary<string, Vector2> m_offsets = new Dictionary<string, Vector2>();
 
         public Color color { get; set; } = Color.white;
 

@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: MonoBehaviour with Invoke, InvokeRepeating, CancelInvoke and
 // coroutines. Methods named in strings are found by reflection on the script's own class chain,
 // private ones too; an unknown name is logged, as Unity does, and nothing is thrown.
-using System;
 using System.Collections;
 using System.Reflection;
 

@@ -11,6 +11,9 @@ namespace Talvenor.CG
         {
         }
 
+        /// <summary>
+        /// Must run before any CG item is created.
+        /// </summary>
         public static void BindAll()
         {
             UIObjectFactory.SetPackageItemExtension(UI_logo_1.URL, typeof(UI_logo_1));

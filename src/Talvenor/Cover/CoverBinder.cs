@@ -11,6 +11,9 @@ namespace Talvenor.Cover
         {
         }
 
+        /// <summary>
+        /// Must run before any Cover item is created.
+        /// </summary>
         public static void BindAll()
         {
             UIObjectFactory.SetPackageItemExtension(UI_Main_yuchang.URL, typeof(UI_Main_yuchang));

@@ -11,6 +11,9 @@ namespace Talvenor.FishBox
         {
         }
 
+        /// <summary>
+        /// Must run before any FishBox item is created.
+        /// </summary>
         public static void BindAll()
         {
             UIObjectFactory.SetPackageItemExtension(UI_con_clock.URL, typeof(UI_con_clock));

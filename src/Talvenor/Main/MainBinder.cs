@@ -11,6 +11,9 @@ namespace Talvenor.Main
         {
         }
 
+        /// <summary>
+        /// Must run before any Main item is created.
+        /// </summary>
         public static void BindAll()
         {
             UIObjectFactory.SetPackageItemExtension(UI_Main_ditu.URL, typeof(UI_Main_ditu));

@@ -11,6 +11,9 @@ namespace Talvenor.Prompt
         {
         }
 
+        /// <summary>
+        /// Must run before any Prompt item is created.
+        /// </summary>
         public static void BindAll()
         {
             UIObjectFactory.SetPackageItemExtension(UI_wupin.URL, typeof(UI_wupin));

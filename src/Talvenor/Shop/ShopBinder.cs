@@ -11,6 +11,9 @@ namespace Talvenor.Shop
         {
         }
 
+        /// <summary>
+        /// Must run before any Shop item is created.
+        /// </summary>
         public static void BindAll()
         {
             UIObjectFactory.SetPackageItemExtension(UI_shop_shiwan_01main.URL, typeof(UI_shop_shiwan_01main));
