@@ -97,12 +97,12 @@ public class FishMainPanel : BasePanelManager
         ShowTaskFace();
         ShowBtnRecharge();
 
-        // The gold-count listener is only added after the third-level tutorial. removeItem records
-        // this so that RemoveListener unsubscribes only what was actually subscribed.
+        // The gold-count listener is only added after the third-level tutorial. goldListenerAdded
+        // records this so that RemoveListener unsubscribes only what was actually subscribed.
         if (Singleton<TeachSystem>.GetInstance().GetData().m_levelThree)
         {
             Singleton<ItemSystem>.GetInstance().AddGoldCountEvent(ShowHouseOnePrompt);
-            removeItem = true;
+            goldListenerAdded = true;
         }
         // The coroutine is started by name, so the method name ShowPrompt must stay in sync with
         // this string.
@@ -387,14 +387,12 @@ public class FishMainPanel : BasePanelManager
 
     /// <summary>
     /// True if any unlocked OpenLevel entry, meaning LevelNum &gt;= level_num, needs more buildings
-    /// than the player has. The result depends on the dictionary's enumeration order, because the
-    /// loop stops at the first shortfall.
+    /// than the player has.
     /// </summary>
     public bool Limite()
     {
         bool limite = false;
-        Dictionary<int, OpenLevel> num = ReadXml.Instance.m_openLevel;
-        foreach (var item in num)
+        foreach (var item in ReadXml.Instance.m_openLevel)
         {
             if(Singleton<PlayerInfoSystem>.GetInstance().LevelNum>=item.Value.level_num)
             {
@@ -418,8 +416,7 @@ public class FishMainPanel : BasePanelManager
     public int GetNum()
     {
         int num = 0;
-        Dictionary<int, OpenLevel> count= ReadXml.Instance.m_openLevel;
-        foreach (var item in count)
+        foreach (var item in ReadXml.Instance.m_openLevel)
         {
             if (Singleton<PlayerInfoSystem>.GetInstance().LevelNum >= item.Value.level_num)
             {
@@ -465,7 +462,7 @@ public class FishMainPanel : BasePanelManager
             if (!Singleton<TeachSystem>.GetInstance().GetData().m_path && GameObject.Find("PathTeachPanel") == null)
             {
 
-                var panel = BasePanelManager.CreatePanel<PathTeachPanel>("PathTeachPanel", 0.0f);
+                BasePanelManager.CreatePanel<PathTeachPanel>("PathTeachPanel", 0.0f);
 
             }
         }
@@ -487,10 +484,10 @@ public class FishMainPanel : BasePanelManager
         long visitTime = Singleton<PlayerInfoSystem>.GetInstance().VisitTime;
         long time = GameTimeSystem.GetInstance().GetTime();
         int hour= Singleton<PlayerInfoSystem>.GetInstance().IsVip ? 4 : 6;
-        int num = (int)(visitTime - (time - hour * 3600));
-        if (num > 0)
+        int secondsLeft = (int)(visitTime - (time - hour * 3600));
+        if (secondsLeft > 0)
         {
-            m_main.m_yc_canguan.m_Chest_icon_04.text = SystemTools.SystemTools.GetTimeString(num, ":");
+            m_main.m_yc_canguan.m_Chest_icon_04.text = SystemTools.SystemTools.GetTimeString(secondsLeft, ":");
         }
         else
         {
@@ -798,8 +795,8 @@ public class FishMainPanel : BasePanelManager
         m_main.m_yc_heart.m_n6.onClick.Add(OnHeartClick);
         m_main.m_con_role.onClick.Add( OnVisitGiftClick);
         m_main.m_yc_cover_button_02.onClick.Add(OnLeftClick);
-        var pinchletGesture= new PinchGesture(m_main.m_graph_touch);
-        pinchletGesture.onAction.Add(SetCamera);
+        var pinchGesture= new PinchGesture(m_main.m_graph_touch);
+        pinchGesture.onAction.Add(SetCamera);
         BindScreenMove();
         //广告按键处理
         m_main.m_free_zuan.onClick.Add(OnAdvClick);
@@ -859,21 +856,21 @@ public class FishMainPanel : BasePanelManager
     /// </summary>
     private void AdvFaild()
     {
-        var promptPanel4 = BasePanelManager.CreatePanel<PromptPanel>("PromptPanel", 0.0f);
+        var promptPanel = BasePanelManager.CreatePanel<PromptPanel>("PromptPanel", 0.0f);
         if (SDKMannger.IsOpnVideoAD)
         {
-            promptPanel4.SetPrompt("暂时没有视频可看啦，\n过一会再来哦！");
+            promptPanel.SetPrompt("暂时没有视频可看啦，\n过一会再来哦！");
         }
         else
         {
-            promptPanel4.SetPrompt("“点击安装”后,\n可获得奖励哦！");
+            promptPanel.SetPrompt("“点击安装”后,\n可获得奖励哦！");
         }
     }
 
 
     /// <summary>
     /// Increments AdvNum before granting, so each gift index is paid out once. prompt_id and
-    /// prompt_num are parallel comma lists and must have the same length, or num[j] throws.
+    /// prompt_num are parallel comma lists and must have the same length, or nums[j] throws.
     /// </summary>
     private void AdvSuccess()
     {
@@ -884,11 +881,11 @@ public class FishMainPanel : BasePanelManager
             Singleton<SwimTaskSystem>.GetInstance().AdvNum++;
         
             List<itemInfo> prop = new List<itemInfo>();
-            string[] str = ReadXml.Instance.m_allAdvGift[index+1].prompt_id.Split(',');
-            string[] num = ReadXml.Instance.m_allAdvGift[index+1].prompt_num.Split(',');
-            for (int j = 0; j < str.Length; j++)
+            string[] ids = ReadXml.Instance.m_allAdvGift[index+1].prompt_id.Split(',');
+            string[] nums = ReadXml.Instance.m_allAdvGift[index+1].prompt_num.Split(',');
+            for (int j = 0; j < ids.Length; j++)
             {
-                itemInfo item = new itemInfo(str[j],num[j]);
+                itemInfo item = new itemInfo(ids[j],nums[j]);
                 prop.Add(item);
             }
 
@@ -939,7 +936,7 @@ public class FishMainPanel : BasePanelManager
             {
                 m_fingerPos = Input.touches[0].position;
             }
-            Vector2 newDelta = (Vector2)Input.touches[0].position - m_fingerPos;
+            Vector2 newDelta = Input.touches[0].position - m_fingerPos;
             m_camera.transform.localPosition += new Vector3(newDelta.x / 50f, 0, newDelta.y / 50);
 
             float x = Mathf.Clamp(m_camera.transform.localPosition.x, -104f,-86f);
@@ -970,8 +967,8 @@ public class FishMainPanel : BasePanelManager
     void SetCamera(EventContext context)
     {
         m_fingerPos = Vector2.zero;
-        PinchGesture pinchlet = (PinchGesture)context.sender;
-        float y= Mathf.Clamp(m_camera.transform.localPosition.y - pinchlet.delta * 10f, 13f, 23f);
+        PinchGesture pinch = (PinchGesture)context.sender;
+        float y= Mathf.Clamp(m_camera.transform.localPosition.y - pinch.delta * 10f, 13f, 23f);
         Vector3 vec = m_camera.transform.localPosition;
         m_camera.transform.localPosition = new Vector3(vec.x,y,vec.z);
         SetItemPos();
@@ -1003,7 +1000,7 @@ public class FishMainPanel : BasePanelManager
     private void OnShopClick()
     {
         AudioManager.Instance.Play(137);
-        var panel = BasePanelManager.CreatePanel<ShopPanel>("ShopPanel", 0.0f);
+        BasePanelManager.CreatePanel<ShopPanel>("ShopPanel", 0.0f);
 
     }
     /// <summary>
@@ -1021,9 +1018,9 @@ public class FishMainPanel : BasePanelManager
             return;
         }
         AudioManager.Instance.Play(141);
-        var panel1 = BasePanelManager.CreatePanel<HuoDongPanel>("HuoDongPanel", 0.0f);
-        panel1.SetCloseCallBack(ShowBtnRecharge);
-        panel1.SetCloseCallBack(BindScreenMove);
+        var huoDongPanel = BasePanelManager.CreatePanel<HuoDongPanel>("HuoDongPanel", 0.0f);
+        huoDongPanel.SetCloseCallBack(ShowBtnRecharge);
+        huoDongPanel.SetCloseCallBack(BindScreenMove);
     }
 
     //检查显示活动按钮状态
@@ -1052,14 +1049,14 @@ public class FishMainPanel : BasePanelManager
     private void OnRoleClick()
     {
         AudioManager.Instance.Play(137);
-        var panel = BasePanelManager.CreatePanel<PeoplePanel>("PeoplePanel", 0.0f);
+        BasePanelManager.CreatePanel<PeoplePanel>("PeoplePanel", 0.0f);
 
 
     }
     private void OnBoatClick()
     {
         AudioManager.Instance.Play(137);
-        var panel = BasePanelManager.CreatePanel<MotorUpPanel>("MotorUpPanel", 0.0f);
+        BasePanelManager.CreatePanel<MotorUpPanel>("MotorUpPanel", 0.0f);
  
 
     }
@@ -1110,7 +1107,7 @@ public class FishMainPanel : BasePanelManager
     }
 
 
-    private bool removeItem;
+    private bool goldListenerAdded;
 
     private void RemoveListener()
     {
@@ -1119,7 +1116,7 @@ public class FishMainPanel : BasePanelManager
         Singleton<PlayerInfoSystem>.GetInstance().RemoveHammerCall(ShowHouseOnePrompt);
         Singleton<PlayerInfoSystem>.GetInstance().RemoveHammerCall(HaveLevelUpBuild);
         Singleton<PlayerInfoSystem>.GetInstance().RemoveHeartCall(UpdataHeartNum);
-       if(removeItem)
+       if(goldListenerAdded)
             Singleton<ItemSystem>.GetInstance().RemoveGoldCountEvent(ShowHouseOnePrompt);
 
     }
