@@ -159,7 +159,7 @@ public class BoxPanel : BasePanelManager
 
     private void UpdataFreeBoxInfo()
     {
-        // Cast truncates fractional seconds for display; the check below uses the raw value.
+        // The cast narrows the seconds to int for display; the check below uses the raw value.
         int time = (int)BoxSystem.GetInstance().GetBoxTime(BoxType.FREE);
         m_chest.m_Chest_09.m_Task_01_06.text = SystemTools.SystemTools.GetTimeString(time, ":");
         if (BoxSystem.GetInstance().GetBoxTime(BoxType.FREE) <= 0)
@@ -348,7 +348,7 @@ public class BoxPanel : BasePanelManager
 
     private void GotoShop()
     {
-        ShopPanel panel = CreatePanel<ShopPanel>("ShopPanel");
+        CreatePanel<ShopPanel>("ShopPanel");
     }
     private void OnMoneyOpenClick(EventContext context)
     {

@@ -3,7 +3,7 @@ using UnityEngine;
 public class FishSceneStartUI : MonoBehaviour {
 	// Use this for initialization
     void Start() {
-        FishMainPanel fishMain = BasePanelManager.CreatePanel<FishMainPanel>( "FishMainPanel", 0 );
+        BasePanelManager.CreatePanel<FishMainPanel>( "FishMainPanel", 0 );
 
         NewPoolPanel pool = BasePanelManager.CreatePanel<NewPoolPanel>("NewPoolPanel", 0);
         pool.SetAni(AniType.two);

@@ -507,8 +507,7 @@ public class Level3PassTeachPanel : BasePanelManager
     private void ClosePanel()
     {
         
-        // Takes one more z-order value on close, presumably to pair with the value taken at step
-        // 8.
+        // Takes one more z-order value on close.
         SingletonRenvilin<GameUIPanelController>.Instance.AddPanelZorder();
         m_model.Dispose();
         OnClosePanel();

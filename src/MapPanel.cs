@@ -127,7 +127,7 @@ public class MapPanel : BasePanelManager
     private void OnShopClick()
     {
         AudioManager.Instance.Play((int) VoiceId.Voice_UnLock);
-        ShopPanel panel = CreatePanel<ShopPanel>("ShopPanel", 0f);
+        CreatePanel<ShopPanel>("ShopPanel", 0f);
     }
 
     /// <summary>

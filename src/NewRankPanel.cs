@@ -541,7 +541,7 @@ public class NewRankPanel : BasePanelManager
     void SetTime()
     {
         // Invoked by name every 60 s, with the first call at once; it stops only when this
-        // component is destroyed or disabled.
+        // component is destroyed.
         InvokeRepeating("UpdataTime", 0f, 60f);
 
         if (Singleton<DanSystem>.GetInstance().CanGetProp())
@@ -743,7 +743,7 @@ public class NewRankPanel : BasePanelManager
             Singleton<PlayerInfoSystem>.GetInstance().TryMotorId = 801003;
         }
 
-        FindPlayerPanel findPlayer = CreatePanel<FindPlayerPanel>("FindPlayerPanel");
+        CreatePanel<FindPlayerPanel>("FindPlayerPanel");
     }
 
     void SetGoBtn(GoBtnType type)
@@ -787,7 +787,7 @@ public class NewRankPanel : BasePanelManager
 
     void OnHelpClick()
     {
-        RankRolePanel rolePanel = CreatePanel<RankRolePanel>("RankRolePanel");
+        CreatePanel<RankRolePanel>("RankRolePanel");
     }
     #endregion
 
