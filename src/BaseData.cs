@@ -181,8 +181,8 @@ public class PlayerData {
         heartNum = 9;
         // Local-time Unix epoch, so heartTime is the number of whole seconds since 1970 measured
         // on the local clock.
-        DateTime now = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0, 0));
-        heartTime = (long)(DateTime.Now - now).TotalSeconds;                
+        DateTime epoch = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0, 0));
+        heartTime = (long)(DateTime.Now - epoch).TotalSeconds;                
         hammerNum = 0;
         levelNum = 1;
         visitTime = -1;
@@ -345,9 +345,9 @@ public class SwimTaskData {
     /// <summary>
     /// Keeps the caller's list itself rather than a copy, so later edits to that list show up here.
     /// </summary>
-    public SwimTaskData(long time, int num, List<swimtaskdata> allTask) {
+    public SwimTaskData(long time, int lookMainAdvTime, List<swimtaskdata> allTask) {
         m_time = time;
-        m_lookMainAdvTime = num;
+        m_lookMainAdvTime = lookMainAdvTime;
         m_allTask = allTask;
     }
 }

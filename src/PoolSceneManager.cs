@@ -163,8 +163,8 @@ public class PoolSceneManager : MonoBehaviour
                     }
                     else
                     {
-                        HouseOne two = GameObject.Find("House").GetComponent<HouseOne>();
-                        two.ChangeGameObjectMaterial(name, false);
+                        HouseOne one = GameObject.Find("House").GetComponent<HouseOne>();
+                        one.ChangeGameObjectMaterial(name, false);
                     }
 					break;
 				case PoolType.two:

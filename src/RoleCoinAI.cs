@@ -33,7 +33,7 @@ public class RoleCoinAI: MonoBehaviour
 	/// IsRock picks the tag, "coinrole" when true and "role" otherwise; numIndex restarts at 1 so
 	/// the first coin is prop_1_1.
 	/// </summary>
-	public void setRoleData (Transform roletranform,int _type,ToolsNewRoleAction _action,TalvenorPackType m_type,bool _IsRock = false)
+	public void setRoleData (Transform roletranform,int _type,ToolsNewRoleAction _action,TalvenorPackType packType,bool _IsRock = false)
 	{
 		this._roletranform = roletranform;
 		IsRock = _IsRock;
@@ -45,7 +45,7 @@ public class RoleCoinAI: MonoBehaviour
 		type = _type;
 		numIndex = 1;
 		roleAciton = _action;
-		m_packtype = m_type;
+		m_packtype = packType;
 	}
 	#endregion
 	#region 事件
@@ -94,8 +94,8 @@ public class RoleCoinAI: MonoBehaviour
 						if (t_time >= 0.5f) {
 							t_time = 0;
 							IsGoinJump = true;
-							System.Random newIndex = new System.Random ();
-							int _randomIndex = newIndex.Next (0, 600);
+							System.Random random = new System.Random ();
+							int _randomIndex = random.Next (0, 600);
 							// Next(0, 600) / 200 gives 0, 1 or 2, one index per entry of lsitX;
 							// for example 450 / 200 = 2 picks x = 6.
 							_newPotionX = _lsitX [_randomIndex / 200];
@@ -128,9 +128,9 @@ public class RoleCoinAI: MonoBehaviour
 		if (numIndex % 2 == 0) {
 			_pref = "prop_2_1";
 		}
-		var _t = Instantiate (Resources.Load ("modelPref/Prop/" + _pref)) as GameObject;
-		_t.transform.position = transform.position;
-		StartCoroutine (coinAniFunc (_t));
+		var coin = Instantiate (Resources.Load ("modelPref/Prop/" + _pref)) as GameObject;
+		coin.transform.position = transform.position;
+		StartCoroutine (coinAniFunc (coin));
 		numIndex++;
 	}
 
@@ -258,9 +258,8 @@ public class RoleCoinAI: MonoBehaviour
 		Vector3 _potion = transform.position;
 		// Height follows a parabola over the distance d since take-off: h = -(d - 3) * 0.8d. For
 		// example, d = 1.5 gives 1.8, and the height is 0 at d = 0 and d = 3.
-		float _valueTime = Mathf.Abs (_potion.z - logPotion.z);
-		double newHeight = 0;
-		newHeight = -(_valueTime - 3) * (_valueTime * 0.8);
+		float distance = Mathf.Abs (_potion.z - logPotion.z);
+		double newHeight = -(distance - 3) * (distance * 0.8);
 
 		// Past d = 3 the result is negative and the last height is kept, so the role never sinks
 		// below it.
@@ -270,26 +269,26 @@ public class RoleCoinAI: MonoBehaviour
 		transform.position = new Vector3 (transform.position.x, (float)newHeight, transform.position.z);
 	}
 
-	IEnumerator coinAniFunc (GameObject p_t)
+	IEnumerator coinAniFunc (GameObject coin)
 	{
 		// Pops the coin to 1.5x, then back to 1x over 0.1 s, and destroys it 2 s later.
-		setCoinAni (p_t, 1.5f, 0.1f);
+		setCoinAni (coin, 1.5f, 0.1f);
 		yield return new WaitForSeconds (0.1f);
-		setCoinAni (p_t, 1, 0.1f);
+		setCoinAni (coin, 1, 0.1f);
 
-		Destroy (p_t, 2f);
+		Destroy (coin, 2f);
 	
 	}
 
 
 	private int numIndex = 1;
-	void setCoinAni (GameObject p_t, float t_num, float t_time)
+	void setCoinAni (GameObject coin, float scale, float duration)
 	{
 		var hashNeed = new Hashtable ();
-		hashNeed.Add ("scale", Vector3.one * t_num);
-		hashNeed.Add ("time", t_time);
+		hashNeed.Add ("scale", Vector3.one * scale);
+		hashNeed.Add ("time", duration);
 		hashNeed.Add ("easeType", iTween.EaseType.easeInOutExpo);
-		iTween.ScaleTo (p_t, hashNeed);
+		iTween.ScaleTo (coin, hashNeed);
 	}
 	#endregion
 }

@@ -49,27 +49,27 @@ public class ToolsNewRoleAction: MonoBehaviour
 			float _length = _state.length;
 			// The fraction of the clip played, from 0 to 1; for example, 0.6 s of a 1.2 s clip is
 			// 0.5.
-			float _boild = _time / _length;
+			float _progress = _time / _length;
 			if (currentName == "Idle") {
 
 			} else if (currentName == "Head") {
 				string _ourrole_action = _roledata.head_action;
-				setActionFunc (_ourrole_action, _boild);
+				setActionFunc (_ourrole_action, _progress);
 			} else if (currentName == "Special") {
 				string _ourrole_action = _roledata.special_action;
-				setActionFunc (_ourrole_action, _boild);
+				setActionFunc (_ourrole_action, _progress);
 			} else if (currentName == "Win") {
 				string _ourrole_action = _roledata.win_action;
-				setActionFunc (_ourrole_action, _boild);
+				setActionFunc (_ourrole_action, _progress);
 			} else if (currentName == "Failed") {
 				string _ourrole_action = _roledata.effect_action;
-				setActionFunc (_ourrole_action, _boild);
+				setActionFunc (_ourrole_action, _progress);
 			} else if (currentName == "Died") {
 				setFunc (3);
 			} else if (currentName == "Name") {
 				// The face is set to 1 from 12/85 of the clip and back to 0 from 79/85.
 				string _ourrole_action = "12/85,1;79/85,0";
-				setActionFunc (_ourrole_action, _boild);
+				setActionFunc (_ourrole_action, _progress);
 			}
 			// The clip is rewound by hand to loop it, which restarts the face schedule as well.
 			if (_time >= _length && _time != 0) {
@@ -101,7 +101,7 @@ public class ToolsNewRoleAction: MonoBehaviour
 	}
 	#region 方法
 
-	public Animation Play (string name, bool IsCrow = false)
+	public Animation Play (string name, bool isCrossFade = false)
 	{
 		// A role made for "Name" plays only "Name", and any other role never plays it.
 		if ((name == "Name" && !IsName) || (name != "Name" && IsName)) {
@@ -126,7 +126,7 @@ public class ToolsNewRoleAction: MonoBehaviour
 		//先改变动画类型
 		setFunc (0);
 		index = 0;
-		if (!IsCrow) {
+		if (!isCrossFade) {
 			_anition.Play (name);
 		} else {
 			_anition.CrossFade (name);

@@ -67,7 +67,7 @@ public class ToolsRoleAction: MonoBehaviour
 		if (IsUpdate && _state) {
 			float _time = _state.time;
 			float _length = _state.length;
-			float _boild = _time / _length;
+			float _progress = _time / _length;
 			if (_roledata != null) {
 				if (currentName == "Head") {
 					if (_roledata.head_action == "-1") {
@@ -84,7 +84,7 @@ public class ToolsRoleAction: MonoBehaviour
 							// set to 1.
 							float end = float.Parse (happy1 [0]) / float.Parse (happy1 [1]);
 							float start = float.Parse (happy2 [0]) / float.Parse (happy2 [1]);
-							if (_boild >= start && _boild <= end) {
+							if (_progress >= start && _progress <= end) {
 								IsHappy = true;
 								break;
 							}
@@ -107,7 +107,7 @@ public class ToolsRoleAction: MonoBehaviour
 							string[] happy2 = happy [0].Split ('/');
 							float end = float.Parse (happy1 [0]) / float.Parse (happy1 [1]);
 							float start = float.Parse (happy2 [0]) / float.Parse (happy2 [1]);
-							if (_boild >= start && _boild <= end) {
+							if (_progress >= start && _progress <= end) {
 								IsHappy = true;
 								break;
 							}
@@ -130,7 +130,7 @@ public class ToolsRoleAction: MonoBehaviour
 						string[] eff_ation = _roledata.effect_action.Split ('/');
 						if (eff_ation.Length >= 2) {
 							float start = float.Parse (eff_ation [0]) / float.Parse (eff_ation [1]);
-							if (isplayeffect && _boild >= start) {
+							if (isplayeffect && _progress >= start) {
 								isplayeffect = false;
 								effectmodel.SetActive (true);
 							}
@@ -148,7 +148,7 @@ public class ToolsRoleAction: MonoBehaviour
 							string[] happy2 = happy [0].Split ('/');
 							float end = float.Parse (happy1 [0]) / float.Parse (happy1 [1]);
 							float start = float.Parse (happy2 [0]) / float.Parse (happy2 [1]);
-							if (_boild >= start && _boild <= end) {
+							if (_progress >= start && _progress <= end) {
 								IsHappy = true;
 								break;
 							}
@@ -176,7 +176,7 @@ public class ToolsRoleAction: MonoBehaviour
 							string[] happy2 = happy [0].Split ('/');
 							float end = float.Parse (happy1 [0]) / float.Parse (happy1 [1]);
 							float start = float.Parse (happy2 [0]) / float.Parse (happy2 [1]);
-							if (_boild >= start && _boild <= end) {
+							if (_progress >= start && _progress <= end) {
 								IsHappy = true;
 								break;
 							}
@@ -204,7 +204,7 @@ public class ToolsRoleAction: MonoBehaviour
 							string[] happy2 = happy [0].Split ('/');
 							float end = float.Parse (happy1 [0]) / float.Parse (happy1 [1]);
 							float start = float.Parse (happy2 [0]) / float.Parse (happy2 [1]);
-							if (_boild >= start && _boild <= end) {
+							if (_progress >= start && _progress <= end) {
 								IsHappy = true;
 								break;
 							}
@@ -318,7 +318,7 @@ public class ToolsRoleAction: MonoBehaviour
 
 	private string currentName = string.Empty;
 
-	public Animation Play (string name, bool IsCrow = false)
+	public Animation Play (string name, bool isCrossFade = false)
 	{
 		// Only Fish is protected from restarting; any other clip restarts when played again.
 		if (name == "Fish" && _anition.IsPlaying (name)) {
@@ -328,7 +328,7 @@ public class ToolsRoleAction: MonoBehaviour
 		// gives 4 (face 1 plus the net props) and the rest give 0.
 		setFunc (getType (name));
 
-		if (!IsCrow) {
+		if (!isCrossFade) {
 			_anition.Play (name);
 		} else {
 			_anition.CrossFade (name);
