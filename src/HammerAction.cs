@@ -17,7 +17,6 @@ public class HammerAction : MonoBehaviour {
     /// </summary>
     public void SetPos(string pos) {
         m_pos = pos;
-        string[] p = pos.Split(',');
     }
 
     public string GetPos() {

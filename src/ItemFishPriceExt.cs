@@ -33,7 +33,7 @@ public class ItemFishPriceExt : GComponent
 		// negated because the UI y grows downward.
 		base.SetPosition(localPosition.x - this.m_fishModel.GetComponent<BoxCollider2D>().bounds.size.x * 30f, -localPosition.y - this.m_fishModel.GetComponent<BoxCollider2D>().bounds.size.y * 120f, 3f);
 		int pregess = Singleton<FishSystem>.GetInstance().GetPregess(this.m_fishId);
-		(base.GetChild("price") as GProgressBar).value = (double)((float)pregess);
+		(base.GetChild("price") as GProgressBar).value = pregess;
 		if (pregess >= 100 && this.m_callBack != null)
 		{
 			this.m_callBack.Invoke();

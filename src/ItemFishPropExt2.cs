@@ -68,10 +68,10 @@ public class ItemFishPropExt2 : UI_yc_tb
 		base.OnUpdate();
 		if (this.m_refPos)
 		{
-			Vector3 vector = this.m_gameCamera.WorldToScreenPoint(new Vector3(this.m_pos.x, this.m_pos.y, this.m_pos.z));
+			Vector3 vector = this.m_gameCamera.WorldToScreenPoint(this.m_pos);
 			// Converts pixels to a 720x1280 design space, e.g. x 540 on a 1080-wide screen gives
 			// 360.
-			vector = new Vector3(vector.x / (float)this.m_screenx * 720f, vector.y / (float)this.m_screeny * 1280f, vector.z);
+			vector = new Vector3(vector.x / this.m_screenx * 720f, vector.y / this.m_screeny * 1280f, vector.z);
 			// Screen y grows upward while UI y grows downward, hence 1280 minus y.
 			base.SetPosition(vector.x - base.width + 50f, 1280f - vector.y - base.height, 0f);
 		}

@@ -31,9 +31,9 @@ public class ItemFishPropTimeExt : UI_con_clock
 		float fishTime = Singleton<FishSystem>.GetInstance().GetFishTime(this.m_fishId);
 		aquatic_level levelUpInfo = Singleton<FishSystem>.GetInstance().GetLevelUpInfo(this.m_fishId);
 		// Fraction of the output period as a percent: 1800 seconds into a 1-hour output gives 50.
-		this.m_clock.value = (double)(fishTime * 100f / (levelUpInfo.output_count * 3600f));
+		this.m_clock.value = fishTime * 100f / (levelUpInfo.output_count * 3600f);
 		Vector3 vector = this.m_gameCamera.WorldToScreenPoint(this.m_obj.transform.position);
 		// Screen position is mapped to 720x1280 with y flipped, then moved 20 left and 140 up.
-		this.displayObject.SetPosition(vector.x / (float)Screen.width * 720f - 20f, ((float)Screen.height - vector.y) / (float)Screen.height * 1280f - 140f, 0f);
+		this.displayObject.SetPosition(vector.x / Screen.width * 720f - 20f, (Screen.height - vector.y) / Screen.height * 1280f - 140f, 0f);
 	}
 }

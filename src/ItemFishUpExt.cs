@@ -38,15 +38,15 @@ public class ItemFishUpExt : UI_yc_siyang
 
 	private void InitItem()
 	{
-		aquatic_info aquatic_info = ReadXml.Instance.m_fishInfo[this.m_fishId];
+		aquatic_info fishInfo = ReadXml.Instance.m_fishInfo[this.m_fishId];
 		FishData fishData = Singleton<FishSystem>.GetInstance().GetFishData(this.m_fishId);
 		aquatic_level levelInfo = Singleton<FishSystem>.GetInstance().GetLevelInfo(this.m_fishId, fishData.m_lv);
 		// The next level may be missing at max level; the null check further down covers that.
-		aquatic_level levelInfo2 = Singleton<FishSystem>.GetInstance().GetLevelInfo(this.m_fishId, fishData.m_lv + 1);
+		aquatic_level nextLevelInfo = Singleton<FishSystem>.GetInstance().GetLevelInfo(this.m_fishId, fishData.m_lv + 1);
 		// levelInfo is dereferenced here and below, so the current level must exist in the table.
 		string itemURL = UIPackage.GetItemURL("Main", Singleton<ItemSystem>.GetInstance().GetItemInfo(levelInfo.levelup_items).item_icon);
 		this.m_zzq_fish.url = UIPackage.GetItemURL("Prompt", this.m_fishId.ToString());
-		this.m_Aquariu_Eject_01_01.text = aquatic_info.aquatic_name;
+		this.m_Aquariu_Eject_01_01.text = fishInfo.aquatic_name;
 		this.m_Aquariu_Eject_01_02.text = "等级" + fishData.m_lv;
 		this.m_Aquariu_Eject_01_05.text = levelInfo.output_count.ToString() + "小时";
 		this.m_n16.m_Fish_up_04.url = itemURL;
@@ -59,12 +59,12 @@ public class ItemFishUpExt : UI_yc_siyang
 			this.m_n17.m_Fish_up_05.text = levelInfo.res_count.ToString();
 			this.m_n17.m_Fish_up_06.text = levelInfo.items_count.ToString();
 		}
-		if (levelInfo2 != null)
+		if (nextLevelInfo != null)
 		{
-			this.m_font_after.text = levelInfo2.output_count.ToString() + "小时";
+			this.m_font_after.text = nextLevelInfo.output_count.ToString() + "小时";
 		}
-		this.SetLv(fishData.m_lv, aquatic_info.lv_max, false);
-		this.SetProp(aquatic_info.output_item);
+		this.SetLv(fishData.m_lv, fishInfo.lv_max, false);
+		this.SetProp(fishInfo.output_item);
 		// With enough money: plain upgrade shows option 0; an upgrade possible only with the tool
 		// clip shows the tool clip icon and count; otherwise the short option 1 shows with a
 		// grayed icon.
@@ -110,11 +110,11 @@ public class ItemFishUpExt : UI_yc_siyang
 		{
 			children[i].Dispose();
 		}
-		string[] @string = this.GetString(propStr);
-		for (int j = 0; j < @string.Length; j++)
+		string[] propIds = this.GetString(propStr);
+		for (int j = 0; j < propIds.Length; j++)
 		{
 			ItemFishPropExt1 itemFishPropExt = ItemFishPropExt1.CreateInstance();
-			itemFishPropExt.SetIcon(Singleton<ItemSystem>.GetInstance().GetItemInfo(int.Parse(@string[j])).item_icon);
+			itemFishPropExt.SetIcon(Singleton<ItemSystem>.GetInstance().GetItemInfo(int.Parse(propIds[j])).item_icon);
 			this.m_list_wupin.AddChild(itemFishPropExt);
 		}
 	}
@@ -140,18 +140,18 @@ public class ItemFishUpExt : UI_yc_siyang
 		}
 		for (int j = 0; j < maxLv; j++)
 		{
-			UI_Level_maxItem uI_Level_maxItem = UI_Level_maxItem.CreateInstance();
+			UI_Level_maxItem levelItem = UI_Level_maxItem.CreateInstance();
 			if (j < lv)
 			{
-				uI_Level_maxItem.m_c1.selectedIndex = 1;
+				levelItem.m_c1.selectedIndex = 1;
 				if (j == lv - 1 && eff)
 				{
 					GameObject effectObject = SystemTools.SystemTools.GetEffectObject("effect_lvup01");
 					GoWrapper displayObject = new GoWrapper(effectObject);
-					uI_Level_maxItem.m_graph_eff.SetNativeObject(displayObject);
+					levelItem.m_graph_eff.SetNativeObject(displayObject);
 				}
 			}
-			this.m_Up_01.AddChild(uI_Level_maxItem);
+			this.m_Up_01.AddChild(levelItem);
 		}
 	}
 
@@ -190,8 +190,8 @@ public class ItemFishUpExt : UI_yc_siyang
 		}
 		else
 		{
-			PromptPanel promptPanel2 = BasePanelManager.CreatePanel<PromptPanel>("PromptPanel", 0f);
-			promptPanel2.SetPrompt("没有鱼", null, null);
+			PromptPanel promptPanel = BasePanelManager.CreatePanel<PromptPanel>("PromptPanel", 0f);
+			promptPanel.SetPrompt("没有鱼", null, null);
 		}
 	}
 

@@ -55,12 +55,12 @@ public class ItemLevelUpExt : UI_yc_lvup
 		this.m_poolType = type;
 		this.m_gameCamera = GameObject.Find("GameCamera").GetComponent<Camera>();
 		int hammerNum = Singleton<PlayerInfoSystem>.GetInstance().HammerNum;
-		bool flag = false;
-		bool flag2 = false;
+		bool hammerEnough = false;
+		bool moneyEnough = false;
 		// Hammer count turns white when enough and red when short.
 		if (hammerNum >= info.key_num)
 		{
-			flag = true;
+			hammerEnough = true;
 			this.m_Title_01.color = new Color(1f, 1f, 1f);
 			this.m_Title_01.text = hammerNum.ToString() + "/" + info.key_num.ToString();
 		}
@@ -71,7 +71,7 @@ public class ItemLevelUpExt : UI_yc_lvup
 		}
 		if (this.MoneyIsEnough())
 		{
-			flag2 = true;
+			moneyEnough = true;
 			// The build hint timer only starts when money is enough and the tutorial flag is set.
 			this.m_startBuildTime = Singleton<TeachSystem>.GetInstance().GetData().m_levelThree;
 			this.m_gold_num.color = new Color(1f, 1f, 1f);
@@ -81,7 +81,7 @@ public class ItemLevelUpExt : UI_yc_lvup
 			this.m_gold_num.color = new Color(1f, 0f, 0f);
 		}
 		// The upgrade option shows only when hammers and money are both enough.
-		if (flag && flag2)
+		if (hammerEnough && moneyEnough)
 		{
 			this.m_c1.selectedIndex = 1;
 		}
@@ -108,16 +108,15 @@ public class ItemLevelUpExt : UI_yc_lvup
 	private bool MoneyIsEnough()
 	{
 		bool result = false;
-		// build_itims selects the currency: 102 is gold, 101 diamonds; any other value counts as
-		// not enough.
-		if (this.m_info.build_itims == 102)
+		// build_itims selects the currency, gold or diamonds; any other value counts as not enough.
+		if (this.m_info.build_itims == GameDefine.GOLD_ID)
 		{
 			if (Singleton<ItemSystem>.GetInstance().GoldCount >= this.m_info.build_cost)
 			{
 				result = true;
 			}
 		}
-		else if (this.m_info.build_itims == 101 && Singleton<ItemSystem>.GetInstance().DiamondCount >= this.m_info.build_cost)
+		else if (this.m_info.build_itims == GameDefine.DIAMOND_ID && Singleton<ItemSystem>.GetInstance().DiamondCount >= this.m_info.build_cost)
 		{
 			result = true;
 		}
@@ -126,11 +125,11 @@ public class ItemLevelUpExt : UI_yc_lvup
 
 	private void CutMoney()
 	{
-		if (this.m_info.build_itims == 102)
+		if (this.m_info.build_itims == GameDefine.GOLD_ID)
 		{
 			Singleton<ItemSystem>.GetInstance().GoldCount -= this.m_info.build_cost;
 		}
-		else if (this.m_info.build_itims == 101)
+		else if (this.m_info.build_itims == GameDefine.DIAMOND_ID)
 		{
 			Singleton<ItemSystem>.GetInstance().DiamondCount -= this.m_info.build_cost;
 		}
@@ -140,12 +139,12 @@ public class ItemLevelUpExt : UI_yc_lvup
 	{
 		if (this.m_gameCamera != null)
 		{
-			string[] array = this.m_info.levelUp_pos.Split(new char[]
+			string[] coords = this.m_info.levelUp_pos.Split(new char[]
 			{
 				','
 			});
-			Vector3 vector = this.m_gameCamera.WorldToScreenPoint(new Vector3(float.Parse(array[0]), float.Parse(array[1]), float.Parse(array[2])));
-			vector = new Vector3(vector.x / (float)this.m_screenx * 720f, vector.y / (float)this.m_screeny * 1280f, vector.z);
+			Vector3 vector = this.m_gameCamera.WorldToScreenPoint(new Vector3(float.Parse(coords[0]), float.Parse(coords[1]), float.Parse(coords[2])));
+			vector = new Vector3(vector.x / this.m_screenx * 720f, vector.y / this.m_screeny * 1280f, vector.z);
 			base.displayObject.SetPosition(vector.x - base.width + 50f, 1280f - vector.y - base.height, vector.z);
 		}
 	}
@@ -157,8 +156,8 @@ public class ItemLevelUpExt : UI_yc_lvup
 		if (Singleton<PlayerInfoSystem>.GetInstance().HammerNum >= this.m_info.key_num && this.MoneyIsEnough())
 		{
 			UMengMannger.Instance.logHouseUpLevel(this.m_info.tool_id);
-			PoolSceneManager component = GameObject.Find("GameCamera").GetComponent<PoolSceneManager>();
-			component.StartTime(this.m_info, this.m_poolType);
+			PoolSceneManager poolScene = GameObject.Find("GameCamera").GetComponent<PoolSceneManager>();
+			poolScene.StartTime(this.m_info, this.m_poolType);
 			Singleton<PlayerInfoSystem>.GetInstance().HammerNum -= this.m_info.key_num;
 			this.CutMoney();
 		}

@@ -50,26 +50,26 @@ public class ItemLockExt : UI_yc_tb_main
 		this.m_gameCamera = GameObject.Find("GameCamera").GetComponent<Camera>();
 		this.m_t0.Play();
 		this.SetPos();
-		string str = string.Empty;
+		string iconName = string.Empty;
 		// DanType.QT leaves an empty name, so the loader gets the item URL for an empty name.
 		switch (type)
 		{
 		case DanType.QT:
 			break;
 		case DanType.BY:
-			str = "yc_tb_jiesuo_03";
+			iconName = "yc_tb_jiesuo_03";
 			break;
 		case DanType.HJ:
-			str = "yc_tb_jiesuo_01";
+			iconName = "yc_tb_jiesuo_01";
 			break;
 		case DanType.ZS:
-			str = "yc_tb_jiesuo_04";
+			iconName = "yc_tb_jiesuo_04";
 			break;
 		case DanType.WZ:
-			str = "yc_tb_jiesuo_02";
+			iconName = "yc_tb_jiesuo_02";
 			break;
 		}
-		this.m_zzq_01.url = UIPackage.GetItemURL("Cover", str);
+		this.m_zzq_01.url = UIPackage.GetItemURL("Cover", iconName);
 	}
 
 	public void SetPos()
@@ -77,12 +77,12 @@ public class ItemLockExt : UI_yc_tb_main
 		if (this.m_gameCamera != null)
 		{
 			// levelUp_pos must hold at least three comma-separated floats "x,y,z"; fewer throw.
-			string[] array = this.m_info.levelUp_pos.Split(new char[]
+			string[] coords = this.m_info.levelUp_pos.Split(new char[]
 			{
 				','
 			});
-			Vector3 vector = this.m_gameCamera.WorldToScreenPoint(new Vector3(float.Parse(array[0]), float.Parse(array[1]), float.Parse(array[2])));
-			vector = new Vector3(vector.x / (float)this.m_screenx * 720f, vector.y / (float)this.m_screeny * 1280f, vector.z);
+			Vector3 vector = this.m_gameCamera.WorldToScreenPoint(new Vector3(float.Parse(coords[0]), float.Parse(coords[1]), float.Parse(coords[2])));
+			vector = new Vector3(vector.x / this.m_screenx * 720f, vector.y / this.m_screeny * 1280f, vector.z);
 			// Centered horizontally on the point and placed above it, unlike the level-up badge
 			// offset by width minus 50.
 			base.displayObject.SetPosition(vector.x - base.width / 2f, 1280f - vector.y - base.height, vector.z);

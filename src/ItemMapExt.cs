@@ -57,13 +57,13 @@ public class ItemMapExt : UI_Map
 		// GetMapLock is true for an unlocked map; a locked one is greyed.
 		if (Singleton<LevelSystem>.GetInstance().GetMapLock(this.m_mapIndex))
 		{
-			(base.GetChild("n6").asImage as GObject).grayed = false;
-			(base.GetChild("map_05").asImage as GObject).grayed = false;
+			base.GetChild("n6").asImage.grayed = false;
+			base.GetChild("map_05").asImage.grayed = false;
 		}
 		else
 		{
-			(base.GetChild("n6").asImage as GObject).grayed = true;
-			(base.GetChild("map_05").asImage as GObject).grayed = true;
+			base.GetChild("n6").asImage.grayed = true;
+			base.GetChild("map_05").asImage.grayed = true;
 		}
 	}
 

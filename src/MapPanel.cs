@@ -102,13 +102,13 @@ public class MapPanel : BasePanelManager
         bool isNow = false;
         for (int i = 0; i < m_allLevelItem.Count; i++)
         {
-            ItemMapExt1 item1 = (ItemMapExt1) m_allLevelItem[i];
+            ItemMapExt1 levelItem = (ItemMapExt1) m_allLevelItem[i];
             // Level numbers are 1-based: index 0 is level 1.
-            item1.SetItemInfo(i + 1);
-            if (!isNow&&!item1.m_pass)
+            levelItem.SetItemInfo(i + 1);
+            if (!isNow&&!levelItem.m_pass)
             {
                 isNow = true;
-                item1.SetNow();
+                levelItem.SetNow();
             }
         }
         // Opens scrolled to the bottom, where the list begins.

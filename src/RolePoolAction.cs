@@ -52,10 +52,10 @@ public class RolePoolAction : MonoBehaviour
             return;
         }
         m_isLeft = !m_isLeft;
-        float num = m_tagRot;
+        float startRot = m_tagRot;
         m_tagRot = -m_tagRot;
 
-        TweenerCore<float, float, FloatOptions> tw = DOTween.To(() => num, ChangeBodyNum, m_tagRot, 1.0f);
+        TweenerCore<float, float, FloatOptions> tw = DOTween.To(() => startRot, ChangeBodyNum, m_tagRot, 1.0f);
         tw.OnComplete(Move);
         tw.SetEase(Ease.Linear);
 
@@ -72,7 +72,7 @@ public class RolePoolAction : MonoBehaviour
     /// </summary>
     void Move()
     {
-        float num = transform.localPosition.x;
+        float startX = transform.localPosition.x;
         if (!m_isLeft)
         {
             m_tagPos = Random.Range(transform.localPosition.x, 10);
@@ -94,10 +94,10 @@ public class RolePoolAction : MonoBehaviour
 				m_action.PlayWalk();
 			}
             transform.localRotation = Quaternion.Euler(new Vector3(0, m_tagRot, 0));
-            float dis = Mathf.Abs(m_tagPos - num);
+            float dis = Mathf.Abs(m_tagPos - startX);
             // Duration keeps a steady speed; e.g. 6 units at speed 2 takes 3 s.
             float time = dis / m_speed;
-            TweenerCore<float, float, FloatOptions> tw = DOTween.To(() => num, ChangeMoveNum, m_tagPos, time);
+            TweenerCore<float, float, FloatOptions> tw = DOTween.To(() => startX, ChangeMoveNum, m_tagPos, time);
             tw.OnComplete(Turn);
             tw.SetEase(Ease.Linear);
         }
@@ -114,10 +114,10 @@ public class RolePoolAction : MonoBehaviour
     /// </summary>
     void Turn()
     {
-        float num = transform.localPosition.x;
-        if (Mathf.Abs(num - m_tagPos) < 0.1)
+        float x = transform.localPosition.x;
+        if (Mathf.Abs(x - m_tagPos) < 0.1)
         {
-            if (num + 10 < 0.2f || num - 10 > -0.2f)
+            if (x + 10 < 0.2f || x - 10 > -0.2f)
             {
                 TurnBody();
             }

@@ -155,10 +155,9 @@ public class RolePoolAction2 : MonoBehaviour
         tween.SetEase(Ease.Linear);
     }
 
-    private void ChangeMoveNum(Vector3 num)
+    private void ChangeMoveNum(Vector3 pos)
     {
-        Vector3 now = transform.localPosition;
-        transform.localPosition = num;
+        transform.localPosition = pos;
     }
 
     private void SayHi()

@@ -85,16 +85,16 @@ public class SxTest: MonoBehaviour
 	{
 		GameObject newobj = null;
 		if (effectWorldList.ContainsKey (prefName)) {
-			bool State = false;
+			bool found = false;
 			for (int i = 0; i < effectWorldList [prefName].Count; i++) {
 				if (!effectWorldList [prefName] [i].activeSelf) {
 					newobj = effectWorldList [prefName] [i];
-					State = true;
+					found = true;
 					newobj.SetActive (true);
 					break;
 				}
 			}
-			if (!State) {
+			if (!found) {
 				// When every pooled instance is active the list grows, and it is never trimmed.
 				newobj = Instantiate (Resources.Load ("modelPref/effect/" + prefName), parent) as GameObject;
 				effectWorldList [prefName].Add (newobj);
@@ -105,11 +105,11 @@ public class SxTest: MonoBehaviour
 			newList.Add (newobj);
 			effectWorldList.Add (prefName, newList);
 		}
-		StartCoroutine (deitimeDeteEffect (newobj));
+		StartCoroutine (DelayHideEffect (newobj));
 		return newobj;
 	}
 
-	IEnumerator deitimeDeteEffect (GameObject p_t)
+	IEnumerator DelayHideEffect (GameObject p_t)
 	{
 		yield return new WaitForSeconds (1.5f);
 		p_t.SetActive (false);
