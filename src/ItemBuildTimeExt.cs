@@ -20,7 +20,7 @@ public class ItemBuildTimeExt : GComponent
 	public void SetItemInfo(PoolPartType type, float time, int pool)
 	{
 		this.m_time = time;
-		base.y = (float)(pool - 1) * base.height;
+		base.y = (pool - 1) * base.height;
 		this.ShowTime();
 	}
 

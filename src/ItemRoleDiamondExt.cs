@@ -22,7 +22,7 @@ public class ItemRoleDiamondExt : GComponent
 	{
 		base.OnUpdate();
 		Vector3 screen = this.m_gameCamera.WorldToScreenPoint(this.m_pos);
-		base.SetPosition(screen.x / (float)Screen.width * 720f - base.width / 2f, 1280f - screen.y / (float)Screen.height * 1280f - base.height, 0f);
+		base.SetPosition(screen.x / Screen.width * 720f - base.width / 2f, 1280f - screen.y / Screen.height * 1280f - base.height, 0f);
 	}
 
 	private void OnItemClick()
