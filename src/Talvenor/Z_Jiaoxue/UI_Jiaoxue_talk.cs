@@ -9,7 +9,7 @@ namespace Talvenor.Z_Jiaoxue
     /// </summary>
     public class UI_Jiaoxue_talk : GComponent
     {
-        public GComponent m_con_next;
+        public UI_con_next m_con_next;
         public GTextField m_font_talk;
         public const string URL = "ui://0nuoy9gbm3la9";
 
@@ -22,7 +22,7 @@ namespace Talvenor.Z_Jiaoxue
         {
             base.ConstructFromXML(xml);
 
-            m_con_next = (GComponent)GetChild("con_next");
+            m_con_next = (UI_con_next)GetChild("con_next");
             m_font_talk = (GTextField)GetChild("font_talk");
         }
     }

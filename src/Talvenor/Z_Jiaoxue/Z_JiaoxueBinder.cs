@@ -42,7 +42,6 @@ namespace Talvenor.Z_Jiaoxue
 			UIObjectFactory.SetPackageItemExtension("ui://0nuoy9gbm3la8", typeof(UI_Jiaoxue_main));
 			UIObjectFactory.SetPackageItemExtension("ui://0nuoy9gbm3la9", typeof(UI_Jiaoxue_talk));
 			UIObjectFactory.SetPackageItemExtension("ui://0nuoy9gbm3laa", typeof(UI_Jiaoxue_shou));
-			// Registering the same URL again replaces the earlier type for that item.
 			UIObjectFactory.SetPackageItemExtension("ui://0nuoy9gbrfdxb", typeof(UI_Jiaoxue_01));
 		}
 	}
