@@ -10,7 +10,7 @@ namespace UnityEngine
         internal readonly List<AnimationEvent> m_events = new List<AnimationEvent>();
 
         public float length { get; internal set; }
-        public bool loop { get; internal set; }
+        public bool isLooping { get; internal set; }
 
         /// <summary>Clips are shared by every copy of a prefab, so events added here pile up.</summary>
         public void AddEvent(AnimationEvent evt) { m_events.Add(evt); }
@@ -122,7 +122,7 @@ namespace UnityEngine
                 // An event that played a clip has set the play times afresh.
                 if (m_plays != plays) continue;
                 if (to < length || !s.m_playing) { s.time = to; continue; }
-                if (s.m_clip.loop && length > 0)
+                if (s.m_clip.isLooping && length > 0)
                 {
                     s.time = to % length;
                     FireEvents(s.m_clip, -1, s.time);

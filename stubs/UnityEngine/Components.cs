@@ -44,7 +44,6 @@ namespace UnityEngine
         public Material material
         {
             get { return m_material ?? (m_material = new Material { name = name }); }
-            set { m_material = value; }
         }
     }
 

@@ -31,7 +31,7 @@ namespace UnityEngine
     public sealed class Resources
     {
         /// <summary>The Resources folder, beside the program.</summary>
-        private static readonly string root = Path.Combine(AppContext.BaseDirectory, "Resources");
+        private static readonly string s_folder = Path.Combine(AppContext.BaseDirectory, "Resources");
 
         private static readonly Dictionary<string, GameObject> s_prefabs = new Dictionary<string, GameObject>();
 
@@ -58,7 +58,7 @@ namespace UnityEngine
 
         private static string FindFile(string path)
         {
-            string full = Path.Combine(root, path.Replace('\\', '/'));
+            string full = Path.Combine(s_folder, path.Replace('\\', '/'));
             string dir = Path.GetDirectoryName(full);
             if (!Directory.Exists(dir)) return null;
             string name = Path.GetFileName(full);
@@ -135,7 +135,7 @@ namespace UnityEngine
                 if (c is Animation anim)
                 {
                     string[] v = value.Split(' ');
-                    anim.AddClip(new AnimationClip { name = key, length = ParseFloat(v[0]), loop = v.Contains("loop") });
+                    anim.AddClip(new AnimationClip { name = key, length = ParseFloat(v[0]), isLooping = v.Contains("loop") });
                     continue;
                 }
                 FieldInfo field = c.GetType().GetField(key, BindingFlags.Public | BindingFlags.Instance)
