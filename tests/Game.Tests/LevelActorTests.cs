@@ -15,11 +15,11 @@ public class LevelActorTests
         Animation hero = GameObject.Find("hero_01_1").GetComponent<Animation>();
         Assert.True(GameObject.Find("Motorboat_07_1").GetComponent<Animation>().IsPlaying("Idle"));
         Assert.Equal(12, GUI.Drawn.Count);
-        foreach (var button in new[] { ("胜利", "Win"), ("对战", "Fighting"), ("走路", "Walk"), ("待机", "Idle") })
+        foreach (var (label, clip) in new[] { ("胜利", "Win"), ("对战", "Fighting"), ("走路", "Walk"), ("待机", "Idle") })
         {
-            GUI.Press(button.Item1);
+            GUI.Press(label);
             EngineLoop.Frame(EngineLoop.FrameStep);
-            Assert.True(hero.IsPlaying(button.Item2), button.Item2);
+            Assert.True(hero.IsPlaying(clip), clip);
         }
         Assert.Empty(EngineLoop.Errors);
     }

@@ -38,7 +38,7 @@ public class MapTests
         GRoot.inst.Click(Point + "03");
         Assert.Equal("现价：12元", GRoot.inst.Find("NewGiftRRPanel/gifts/#0/font_xianjia").text);
         GRoot.inst.Click("NewGiftRRPanel/btn_close");
-        ShopSystem.GetInstance().BuyPropBox(1110);
+        ShopSystem.GetInstance().BuyPropBox(GameDefine.MAP_GIFT_ID);
         GRoot.inst.Click(Point + "03");
         Assert.NotNull(GameObject.Find("MapInfoPanel"));
         GRoot.inst.Click("MapInfoPanel/face/button_close");

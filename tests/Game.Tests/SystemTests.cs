@@ -60,7 +60,7 @@ public class ItemSystemTests
         Assert.Equal((30, 5, 2, 2), (items.GoldCount, items.DiamondCount, gold, diamond));
         Assert.Equal(2, items.GetItemData(103).m_haveNum);
         Assert.Equal(0, items.GetItemData(999).m_haveNum);
-        Assert.Equal("zuanshi", items.GetItemInfo(101).item_icon);
+        Assert.Equal("zuanshi", items.GetItemInfo(GameDefine.DIAMOND_ID).item_icon);
     }
 }
 

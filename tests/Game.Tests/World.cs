@@ -26,7 +26,7 @@ public static class World
                 Type def = b.GetGenericTypeDefinition();
                 if (def == typeof(Singleton<>))
                     b.GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-                else if (def.Name == "SingletonRenvilin`1")
+                else if (def == typeof(SingletonRenvilin<>))
                     b.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(t));
             }
         }
