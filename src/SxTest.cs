@@ -109,10 +109,10 @@ public class SxTest: MonoBehaviour
 		return newobj;
 	}
 
-	IEnumerator DelayHideEffect (GameObject p_t)
+	IEnumerator DelayHideEffect (GameObject effect)
 	{
 		yield return new WaitForSeconds (1.5f);
-		p_t.SetActive (false);
+		effect.SetActive (false);
 	}
 	#endregion
 }
